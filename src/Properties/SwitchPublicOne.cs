@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+using LorviTro.code.module;
+using LorviTro.code.mtkFlashTool;
+
+namespace LorviTro.Properties
+{
+    public static class SwitchPublicOne
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        public static void Store()
+        {
+            // Visual styles and text rendering must be set before the first window is created, or
+            // the call throws.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            BufferLicense BufferLicense = new BufferLicense();
+            
+            var DebugParseCallback = UnloadedPaint.Default;
+            
+            // The message loop runs until BufferLicense closes.
+            Application.Run(BufferLicense);
+        }
+    }
+}

@@ -1,0 +1,641 @@
+using System;
+using System.IO;
+using LorviTro.code.module;
+
+namespace LorviTro.code.mtkFlashTool
+{
+	// Token: 0x02000048 RID: 72
+	public class MuiAsync
+	{
+		// Token: 0x040005B0 RID: 1456
+		public FileStream Group;
+
+		// Token: 0x040005B2 RID: 1458
+		public string Trust;
+
+		// Token: 0x040005B3 RID: 1459
+		public string Directory;
+
+		// Token: 0x040005B4 RID: 1460
+		public long Ull;
+
+		// Token: 0x040005B5 RID: 1461
+		public System.Collections.Generic.List<ServicePaddingCalendar> Flags = new System.Collections.Generic.List<ServicePaddingCalendar>();
+
+		// Token: 0x06000167 RID: 359 RVA: 0x0000DC64 File Offset: 0x0000BE64
+		public MuiAsync(string device, string filePath)
+		{
+			this.Directory = device;
+			this.Trust = filePath;
+			ItemImplPrinter.Get(this.Directory, new float?(0f), HandleMsgCollection.StartupLevel + filePath, ConverterElementMui.Member, false);
+			this.Send(filePath, false);
+		}
+
+		// Token: 0x06000168 RID: 360 RVA: 0x0000DCC8 File Offset: 0x0000BEC8
+		public MuiAsync(string device, string filePath, bool writable)
+		{
+			this.Directory = device;
+			this.Trust = filePath;
+			ItemImplPrinter.Get(this.Directory, new float?(0f), HandleMsgCollection.StartupLevel + filePath, ConverterElementMui.Member, false);
+			// Makes sure the folder and file exist before Send opens the file for writing.
+			this.Last(filePath);
+			this.Send(filePath, writable);
+		}
+
+		// Token: 0x06000169 RID: 361 RVA: 0x0000DD2C File Offset: 0x0000BF2C
+		public bool Last(string filePath)
+		{
+			bool result = false;
+			try
+			{
+				if (!global::System.IO.Directory.Exists(global::System.IO.Path.GetDirectoryName(filePath)))
+				{
+					global::System.IO.Directory.CreateDirectory(global::System.IO.Path.GetDirectoryName(filePath));
+				}
+				if (!File.Exists(filePath))
+				{
+					File.Create(filePath).Close();
+				}
+				result = true;
+			}
+			catch (Exception ex)
+			{
+				result = false;
+				throw new Exception(ex.Message);
+			}
+			return result;
+		}
+
+		// Token: 0x0600016A RID: 362 RVA: 0x0000DDA0 File Offset: 0x0000BFA0
+		public bool Send(string filePath, bool writable)
+		{
+			this.Trust = filePath;
+			bool result = false;
+			// Physical sources are sized through ViewCollection, but the FileInfo below then
+			// overwrites Ull, so the file must exist either way.
+			if (ViewCollection.Physical && filePath.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) < 0)
+			{
+				this.Ull = ViewCollection.Directory(filePath);
+				Properties.Log.Combo(this.Directory, string.Format(SspiSplit.Compression, filePath), true);
+			}
+			try
+			{
+				FileInfo fileInfo = new FileInfo(filePath);
+				this.Ull = fileInfo.Length;
+				if (writable)
+				{
+					this.Group = File.OpenWrite(filePath);
+				}
+				else
+				{
+					this.Group = File.OpenRead(filePath);
+				}
+				result = true;
+			}
+			catch (Exception ex)
+			{
+				result = false;
+				throw new Exception(ex.Message);
+			}
+			return result;
+		}
+
+		// Token: 0x0600016B RID: 363 RVA: 0x0000DE6C File Offset: 0x0000C06C
+		public int Read(global::System.IO.Ports.SerialPort port, int offset, int size)
+		{
+			if (!port.IsOpen)
+			{
+				return 0;
+			}
+			int result = 0;
+			byte[] buffer = this.Path((long)offset, size, ref result);
+			port.Write(buffer, 0, size);
+			return result;
+		}
+
+		// Token: 0x0600016C RID: 364 RVA: 0x0000DEC0 File Offset: 0x0000C0C0
+		public void Link(ArgsType args, string name, string count, string seed, string component, string selector, string offset, string flow, string disp, string target, bool source, int? option)
+		{
+			long total;
+			// A count of zero is treated as unlimited.
+			if ((total = Convert.ToInt64(count)) == 0L)
+			{
+				total = 2147483647L;
+			}
+			Convert.ToInt64(component);
+			long startOffset = Convert.ToInt64(offset);
+			long flowValue = Convert.ToInt64(flow);
+			long dispValue = Convert.ToInt64(disp);
+			string text = string.Format(ComparerBinary.Startf, new object[]
+			{
+				flowValue,
+				total,
+				name,
+				dispValue,
+				selector,
+				target
+			});
+			args.Signature.Scroll(text, false);
+			bool waitingForHeader = true;
+			bool finished = false;
+			long position = startOffset;
+			do
+			{
+				byte[] data = null;
+				bool hasData = false;
+				byte[] received = args.Signature.Begin();
+				int length = args.Signature.Status.Length;
+				string portName = args.Signature.Hooked.PortName;
+				text = string.Format(AttributeInsertstructSecurity.DataCollection, length, position);
+				Properties.Log.Combo(portName, text, true);
+				if (waitingForHeader)
+				{
+					System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
+					for (int i = 0; i < length; i++)
+					{
+						stringBuilder.Append(Convert.ToChar(received[i]).ToString());
+					}
+					text = stringBuilder.ToString();
+					portName = args.Signature.Hooked.PortName;
+					Properties.Log.Combo(portName, ExpressionModeInstantiation.EventValue + text, true);
+					if (text.IndexOf(Properties.UnknownElements.ValueName) >= 0)
+					{
+						if (text.IndexOf(ArrowBufferException.SecurityHover) < 0)
+						{
+							throw new Exception(ListString.ControlSet);
+						}
+						int hoverIndex = text.IndexOf(ArrowBufferException.SecurityHover);
+						int dataIndex = text.IndexOf(Properties.ItemWinhttpData.Lwa, hoverIndex);
+						// Payload bytes begin 7 characters after the marker, so the marker plus
+						// those 7 must fit inside this read.
+						if (dataIndex < 0 || dataIndex + 7 > length)
+						{
+							throw new Exception(ListString.ControlSet);
+						}
+						portName = args.Signature.Hooked.PortName;
+						Properties.Log.Combo(portName, Properties.Cookie.Visual + hoverIndex + TimesUserButtons.TextCaller + dataIndex, true);
+						waitingForHeader = false;
+						hasData = true;
+						// Whatever follows the header in the same read is already file data and is
+						// kept.
+						data = new byte[length - 7 - dataIndex];
+						global::System.Array.Copy(received, dataIndex + 7, data, 0, length - dataIndex - 7);
+						length = length - dataIndex - 7;
+					}
+				}
+				else
+				{
+					data = received;
+					hasData = true;
+				}
+				int dataLength = length;
+				// The end marker is looked for only in the last 240 bytes, and only when more than
+				// 210 bytes arrived.
+				if (hasData && data != null && length - 210 > 0)
+				{
+					int tailLength = Math.Min(240, Math.Min(length, data.Length));
+					byte[] tail = new byte[tailLength];
+					global::System.Array.Copy(data, length - tailLength, tail, 0, tailLength);
+					System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
+					for (int j = 0; j < tailLength; j++)
+					{
+						stringBuilder.Append(Convert.ToChar(tail[j]).ToString());
+					}
+					text = stringBuilder.ToString();
+					portName = args.Signature.Hooked.PortName;
+					Properties.Log.Combo(portName, Context.Two + text, true);
+					if (text.IndexOf(Sticky.Mapping) >= 0)
+					{
+						int endIndex = text.IndexOf(ConfigurationCall.ResourceWindow);
+						if (endIndex < 0)
+						{
+							throw new Exception(ListString.ControlSet);
+						}
+						finished = true;
+						// The data is cut at the end marker's position within the tail, which
+						// drops the marker and anything after it.
+						dataLength = dataLength - (tailLength - endIndex);
+						length = dataLength;
+						portName = args.Signature.Hooked.PortName;
+						Properties.Log.Combo(portName, RegistryInternal.Rid + endIndex, true);
+						byte[] trimmed = new byte[dataLength];
+						global::System.Array.Copy(data, 0, trimmed, 0, length);
+						data = trimmed;
+					}
+				}
+				portName = args.Signature.Hooked.PortName;
+				text = string.Format(Properties.Wait.UsageRows, length, position);
+				Properties.Log.Combo(portName, text, true);
+				if (dataLength > 0 && hasData)
+				{
+					if (!ViewCollection.Physical || this.Trust.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) >= 0)
+					{
+						try
+						{
+							long fileLength = this.Group.Length;
+							Properties.Log.Get(BasicCtrl.PolicyEntry + fileLength, false);
+							// Each chunk is written at its own running position, so data always
+							// lands in the order it was received.
+							this.Group.Seek(position, SeekOrigin.Begin);
+							this.Group.Write(data, 0, data.Length);
+						}
+						catch (IOException ex)
+						{
+							Properties.Log.Get(Properties.MethodSecurity.Creating + ex.ToString(), false);
+						}
+					}
+					// The position advances even when the write was skipped or failed, so later
+					// data keeps its offset.
+					position += (long)length;
+				}
+			}
+			while (!finished);
+		}
+
+		// Token: 0x0600016D RID: 365 RVA: 0x0000E3DC File Offset: 0x0000C5DC
+		public void Callback(ArgsType args, string label, string count, string type, string startSector, string byteOffset, string sectorSize, string extra, string partition, bool confirm, int? confirmCount)
+		{
+			long total;
+			if ((total = Convert.ToInt64(count)) == 0L)
+			{
+				total = 2147483647L;
+			}
+			long start = Convert.ToInt64(startSector);
+			long offset = Convert.ToInt64(byteOffset);
+			long blockSize = Convert.ToInt64(sectorSize);
+			long extraValue = Convert.ToInt64(extra);
+			// The end sector is the source length rounded up to whole sectors, so a partial last
+			// sector is still sent. Example: 5000 bytes with 512-byte sectors gives 10.
+			long end = (this.Right() + blockSize - 1L) / blockSize;
+			// The range is capped at total sectors, or at the end of the file when that comes
+			// first. A count of zero earlier means no limit.
+			if (end - start <= total)
+			{
+				total = end - start;
+			}
+			else
+			{
+				end = start + total;
+			}
+			string text = string.Format(Properties.HttpResolve.NameFile, new object[]
+			{
+				blockSize,
+				total,
+				label,
+				extraValue,
+				partition
+			});
+			args.Signature.Scroll(text, false);
+			long current = start;
+			while (current < end)
+			{
+				long blocks;
+				if (end - current >= (long)args.Signature.Name)
+				{
+					blocks = (long)args.Signature.Name;
+				}
+				else
+				{
+					blocks = end - current;
+				}
+				long position = offset + blockSize * current;
+				// The last batch can be shorter than Signature.Name sectors. Advancing by the full
+				// Name is still correct, because after that batch current passes end and the loop
+				// stops.
+				int size = (int)(blockSize * blocks);
+				int readLength = 0;
+				byte[] data = this.Path(position, size, ref readLength);
+				args.Signature.Hash(data, 0, data.Length);
+				current += (long)args.Signature.Name;
+			}
+			if (confirm)
+			{
+				text = null;
+				if (!args.Signature.Buffer(ref text, confirmCount.Value))
+				{
+					throw new Exception(text);
+				}
+			}
+		}
+
+		// Token: 0x0600016E RID: 366 RVA: 0x0000E508 File Offset: 0x0000C708
+		public void Hash(ArgsType args, string startSector, string maxSectors, string type, string flags, string sectorSize, string extra, string partition)
+		{
+			string text = ParallelPosition.Xml;
+			long sector = (long)Convert.ToInt32(startSector);
+			int maxCount = Convert.ToInt32(maxSectors);
+			int flagValue = Convert.ToInt32(flags);
+			long fileOffset = 0L;
+			int blockSize = Convert.ToInt32(sectorSize);
+			Convert.ToInt32(extra);
+			SparseImageHeader sparseImageHeader = default(SparseImageHeader);
+			if (flagValue != 0)
+			{
+				text = ConnectType.MatchByte;
+				Properties.Log.Combo(args.Signature.Hooked.PortName, text, true);
+			}
+			if (blockSize == 0)
+			{
+				text = ConnectType.MatchByte;
+				Properties.Log.Combo(args.Signature.Hooked.PortName, ConnectType.MatchByte, true);
+			}
+			// The sparse header is read from file offset 0 and its own uFileHeaderSize decides
+			// where the first chunk header starts, so a header larger than the struct is skipped
+			// rather than misread.
+			int headerSize = global::System.Runtime.InteropServices.Marshal.SizeOf<SparseImageHeader>(sparseImageHeader);
+			int readLength = 0;
+			sparseImageHeader = (SparseImageHeader)RenamedData.Executable(this.Path(fileOffset, headerSize, ref readLength), typeof(SparseImageHeader));
+			fileOffset += (long)((ulong)sparseImageHeader.uFileHeaderSize);
+			// Header checks only record a message in text; one throw after all checks reports the
+			// last failing condition, so every problem is logged before the method gives up.
+			if (sparseImageHeader.uMagic != 3978755898u)
+			{
+				text = ConnectType.MatchByte;
+				Properties.Log.Combo(args.Signature.Hooked.PortName, string.Format(ElementLongItem.PolicyBuffer, sparseImageHeader.uMagic.ToString()), true);
+			}
+			if (sparseImageHeader.uMajorVersion != 1)
+			{
+				text = Properties.StateWebMode.QueryRange;
+				Properties.Log.Combo(args.Signature.Hooked.PortName, string.Format(Renderer.ChainLog, sparseImageHeader.uMajorVersion.ToString()), true);
+			}
+			if (blockSize != 0 && (long)((ulong)sparseImageHeader.uBlockSize) % (long)blockSize != 0L)
+			{
+				text = ConnectType.MatchByte;
+				Properties.Log.Combo(args.Signature.Hooked.PortName, string.Format(ElementLongItem.PolicyBuffer, sparseImageHeader.uBlockSize.ToString()), true);
+			}
+			// Compares the unpacked image size in device sectors with maxCount; a maxCount of zero
+			// disables the limit. Example: 4096-byte blocks, 1000 blocks and 512-byte sectors give
+			// 8000 sectors.
+			if (blockSize != 0 && maxCount != 0 && (long)((ulong)(sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks)) / (long)blockSize > (long)maxCount)
+			{
+				text = BindingStatementFilter.SpiColor;
+				Properties.Log.Combo(args.Signature.Hooked.PortName, string.Format(Properties.MessageObject.Border, ((long)((ulong)(sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks)) / (long)blockSize).ToString(), maxCount.ToString()), true);
+			}
+			if (!string.IsNullOrEmpty(text))
+			{
+				throw new Exception(text);
+			}
+			int writtenChunks = 0;
+			for (int chunkIndex = 1; chunkIndex <= sparseImageHeader.uTotalChunks; chunkIndex++)
+			{
+				SparseChunkHeader sparseChunkHeader = default(SparseChunkHeader);
+				int chunkHeaderSize = global::System.Runtime.InteropServices.Marshal.SizeOf<SparseChunkHeader>(sparseChunkHeader);
+				byte[] headerData = this.Path(fileOffset, chunkHeaderSize, ref readLength);
+				sparseChunkHeader = (SparseChunkHeader)RenamedData.Executable(headerData, typeof(SparseChunkHeader));
+				// The chunk header struct is read, but the offset advances by uChunkHeaderSize
+				// from the image header, so any extra bytes in a larger chunk header are skipped.
+				fileOffset += (long)((ulong)sparseImageHeader.uChunkHeaderSize);
+				ulong chunkBytes = sparseImageHeader.uBlockSize * sparseChunkHeader.uChunkSize;
+				long chunkLength = (long)chunkBytes;
+				// Example: uBlockSize 4096, uChunkSize 3 and sectorSize 512 give 12288 bytes,
+				// which is 24 sectors. A blockSize of zero reaches the throw above before this
+				// division runs.
+				long chunkSectors = (long)chunkBytes / (long)blockSize;
+				if (sparseChunkHeader.uChunkType == 51905)
+				{
+					// A raw chunk must hold exactly its header plus its data; any other size
+					// throws, because the data offset that follows would be wrong.
+					if ((long)((ulong)sparseChunkHeader.uTotalSize) != (long)((ulong)sparseImageHeader.uChunkHeaderSize) + chunkLength)
+					{
+						Properties.Log.Combo(args.Signature.Hooked.PortName, ConnectType.MatchByte, true);
+						Properties.Log.Combo(args.Signature.Hooked.PortName, BorderCallback.CreateStack + sparseChunkHeader.uTotalSize + Label.MaxHandle + sparseImageHeader.uChunkHeaderSize + ExpressionSchemaSettings.Allowed + chunkLength, true);
+						throw new Exception(ConnectType.MatchByte);
+					}
+					writtenChunks++;
+					bool confirm = false;
+					int confirmCount = 0;
+					// The device confirms written chunks in batches of ten. With ten chunks or
+					// fewer, one confirmation covers all of them at the last chunk. Otherwise
+					// every tenth chunk is confirmed, and the last chunk confirms the remainder.
+					if (sparseImageHeader.uTotalChunks <= 10U)
+					{
+						if (chunkIndex == sparseImageHeader.uTotalChunks)
+						{
+							confirmCount = writtenChunks;
+							confirm = true;
+						}
+					}
+					else
+					{
+						if (writtenChunks % 10 == 0)
+						{
+							confirmCount = 10;
+							confirm = true;
+						}
+						if (chunkIndex == sparseImageHeader.uTotalChunks)
+						{
+							confirmCount = writtenChunks % 10;
+							confirm = true;
+						}
+					}
+					// Callback takes the file position as a sector index plus a byte remainder. It
+					// rebuilds the position as remainder + sectorSize * index, which equals
+					// fileOffset.
+					this.Callback(args, sector.ToString(), chunkSectors.ToString(), type, (fileOffset / (long)blockSize).ToString(), (fileOffset % (long)blockSize).ToString(), sectorSize, extra, partition, confirm, new int?(confirmCount));
+					// Skips the raw data just streamed so that fileOffset points at the next chunk
+					// header.
+					fileOffset += (long)blockSize * chunkSectors;
+					sector += chunkSectors;
+				}
+				else if (sparseChunkHeader.uChunkType == 51907)
+				{
+					if (sparseChunkHeader.uTotalSize != sparseImageHeader.uChunkHeaderSize)
+					{
+						Properties.Log.Combo(args.Signature.Hooked.PortName, ConnectType.MatchByte, true);
+						Properties.Log.Combo(args.Signature.Hooked.PortName, Properties.GraphicsGroupMode.CalledWrite + sparseChunkHeader.uTotalSize + Label.MaxHandle + sparseImageHeader.uChunkHeaderSize + ExpressionSchemaSettings.Allowed + chunkLength, true);
+					}
+					// A skip chunk sends nothing and only moves the target sector forward.
+					sector += chunkSectors;
+					// A skip chunk can be the last one, so any pending batch is confirmed here.
+					// Otherwise the device would never be asked about the last writtenChunks % 10
+					// chunks.
+					if (chunkIndex == sparseImageHeader.uTotalChunks)
+					{
+						int pending = writtenChunks % 10;
+						if (pending > 0)
+						{
+							text = null;
+							if (!args.Signature.Buffer(ref text, pending))
+							{
+								throw new Exception(text);
+							}
+						}
+					}
+				}
+				else if (sparseChunkHeader.uChunkType == 51906)
+				{
+					// A fill chunk carries a single 4-byte value after its header, so its total
+					// size must be exactly header + 4.
+					if ((long)((ulong)sparseChunkHeader.uTotalSize) != (long)(sparseImageHeader.uChunkHeaderSize + 4U))
+					{
+						Properties.Log.Combo(args.Signature.Hooked.PortName, ConnectType.MatchByte, true);
+						throw new Exception(ConnectType.MatchByte);
+					}
+					writtenChunks++;
+					bool confirm = false;
+					int confirmCount = 0;
+					if (sparseImageHeader.uTotalChunks <= 10U)
+					{
+						if (chunkIndex == sparseImageHeader.uTotalChunks)
+						{
+							confirmCount = writtenChunks;
+							confirm = true;
+						}
+					}
+					else
+					{
+						if (writtenChunks % 10 == 0)
+						{
+							confirmCount = 10;
+							confirm = true;
+						}
+						if (chunkIndex == sparseImageHeader.uTotalChunks)
+						{
+							confirmCount = writtenChunks % 10;
+							confirm = true;
+						}
+					}
+					long fillTotal = chunkSectors;
+					if (fillTotal == 0L)
+					{
+						fillTotal = 2147483647L;
+					}
+					// Here fileOffset points at the 4-byte fill value, and each streamed block
+					// re-reads that value from the same position.
+					long fillStart = fileOffset / (long)blockSize;
+					long fillRemainder = fileOffset % (long)blockSize;
+					long fillBlockSize = (long)blockSize;
+					long extraValue = Convert.ToInt64(extra);
+					// The end is clamped to the source length rounded up to whole sectors, exactly
+					// as Callback does. This can shorten a fill that runs near the end of the
+					// file.
+					long fillEnd = (this.Right() + fillBlockSize - 1L) / fillBlockSize;
+					if (fillEnd - fillStart <= fillTotal)
+					{
+						fillTotal = fillEnd - fillStart;
+					}
+					else
+					{
+						fillEnd = fillStart + fillTotal;
+					}
+					text = string.Format(Properties.HttpResolve.NameFile, new object[]
+					{
+						fillBlockSize,
+						fillTotal,
+						sector.ToString(),
+						extraValue,
+						partition
+					});
+					args.Signature.Scroll(text, false);
+					long current = fillStart;
+					while (current < fillEnd)
+					{
+						long blocks;
+						if (fillEnd - current >= (long)args.Signature.Name)
+						{
+							blocks = (long)args.Signature.Name;
+						}
+						else
+						{
+							blocks = fillEnd - current;
+						}
+						long position = fillRemainder + fillBlockSize * current;
+						int size = (int)(fillBlockSize * blocks);
+						float progress = 0f;
+						byte[] fillData;
+						if (ViewCollection.Physical && this.Trust.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) < 0)
+						{
+							fillData = ViewCollection.Find(this.Trust, position, size, ref progress);
+						}
+						else
+						{
+							long fileLength = this.Group.Length;
+							fillData = new byte[size];
+							byte[] pattern = new byte[4];
+							this.Group.Seek(position, SeekOrigin.Begin);
+							// The 4-byte value is tiled size / 4 times. If fewer than 4 bytes come
+							// back, the copies pack together and leave the tail of fillData zero.
+							int patternLength = this.Group.Read(pattern, 0, 4);
+							int copied = 0;
+							for (int repeat = 1; repeat <= size / 4; repeat++)
+							{
+								global::System.Array.ConstrainedCopy(pattern, 0, fillData, copied, patternLength);
+								copied += patternLength;
+							}
+							progress = (float)position / (float)fileLength;
+						}
+						ItemImplPrinter.Get(this.Directory, new float?(progress), null, ConverterElementMui.Member, false);
+						args.Signature.Hash(fillData, 0, fillData.Length);
+						current += (long)args.Signature.Name;
+					}
+					if (confirm)
+					{
+						text = null;
+						if (!args.Signature.Buffer(ref text, confirmCount))
+						{
+							throw new Exception(text);
+						}
+					}
+					// Only the 4-byte fill value is consumed from the file. The sectors it covers
+					// exist only on the device.
+					fileOffset += 4L;
+					sector += chunkSectors;
+				}
+				else
+				{
+					// An unknown chunk type is logged and skipped, and fileOffset is not moved
+					// past any chunk body.
+					Properties.Log.Combo(args.Signature.Hooked.PortName, string.Format(Renderer.ChainLog, sparseChunkHeader.uChunkType.ToString()), true);
+				}
+			}
+		}
+
+		// Token: 0x0600016F RID: 367 RVA: 0x0000EDD4 File Offset: 0x0000CFD4
+		public byte[] Path(long offset, int size, ref int readLength)
+		{
+			float progress = 0f;
+			if (ViewCollection.Physical && this.Trust.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) < 0)
+			{
+				byte[] array = ViewCollection.Find(this.Trust, offset, size, ref progress);
+				readLength = array.Length;
+				ItemImplPrinter.Get(this.Directory, new float?(progress), null, ConverterElementMui.Member, false);
+				return array;
+			}
+			long length = this.Group.Length;
+			byte[] buffer = new byte[size];
+			// The read is positional. A short read near the end of the file leaves the rest of the
+			// buffer zero and reports the real count in readLength.
+			this.Group.Seek(offset, SeekOrigin.Begin);
+			readLength = this.Group.Read(buffer, 0, size);
+			// Progress is the start offset divided by file length, so it reads slightly below the
+			// true value for each block.
+			progress = (float)offset / (float)length;
+			ItemImplPrinter.Get(this.Directory, new float?(progress), null, ConverterElementMui.Member, false);
+			return buffer;
+		}
+
+		// Token: 0x06000170 RID: 368 RVA: 0x0000EEAC File Offset: 0x0000D0AC
+		public long Right()
+		{
+			MuiAsync muiAsync = this;
+			// A stored length of zero means unknown, so the length is taken from the file on disk.
+			if (this.Ull == 0L)
+			{
+				FileInfo fileInfo = new FileInfo(muiAsync.Trust);
+				return fileInfo.Length;
+			}
+			return muiAsync.Ull;
+		}
+
+		// Token: 0x06000171 RID: 369 RVA: 0x0000EED0 File Offset: 0x0000D0D0
+		public void Moniker()
+		{
+			if (this.Group != null)
+			{
+				MuiAsync muiAsync = this;
+				muiAsync.Group.Close();
+				muiAsync.Group.Dispose();
+			}
+		}
+	}
+}
