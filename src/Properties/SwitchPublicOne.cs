@@ -24,5 +24,11 @@ namespace LorviTro.Properties
             // The message loop runs until BufferLicense closes.
             Application.Run(BufferLicense);
         }
+
+        [STAThread]
+        public static void Main()
+        {
+            Store();
+        }
     }
 }

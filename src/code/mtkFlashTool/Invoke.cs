@@ -88,7 +88,7 @@ namespace LorviTro.code.mtkFlashTool
                                                 // change holds whether the cast gives a copy or a
                                                 // reference.
                                                 current.Error = nodeConnectionInfo;
-                                                current.Browser = SerialCharVariant.Rgb + nodeConnectionInfo.ConnectionIndex + ComboInfoCode.EncryptionIdentity + portInfo2.ConnectionStatus;
+                                                current.Browser = SerialCharVariant.Rgb + nodeConnectionInfo.ConnectionIndex + ComboInfoCode.EncryptionIdentity + nodeConnectionInfo.ConnectionStatus;
                                             }
                                         }
                                         catch (Exception ex)

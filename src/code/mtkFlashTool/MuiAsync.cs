@@ -496,28 +496,14 @@ namespace LorviTro.code.mtkFlashTool
 						}
 					}
 					long fillTotal = chunkSectors;
-					if (fillTotal == 0L)
-					{
-						fillTotal = 2147483647L;
-					}
 					// Here fileOffset points at the 4-byte fill value, and each streamed block
 					// re-reads that value from the same position.
 					long fillStart = fileOffset / (long)blockSize;
-					long fillRemainder = fileOffset % (long)blockSize;
 					long fillBlockSize = (long)blockSize;
 					long extraValue = Convert.ToInt64(extra);
-					// The end is clamped to the source length rounded up to whole sectors, exactly
-					// as Callback does. This can shorten a fill that runs near the end of the
-					// file.
-					long fillEnd = (this.Right() + fillBlockSize - 1L) / fillBlockSize;
-					if (fillEnd - fillStart <= fillTotal)
-					{
-						fillTotal = fillEnd - fillStart;
-					}
-					else
-					{
-						fillEnd = fillStart + fillTotal;
-					}
+					// The filled sectors exist only on the device, so the whole chunk is sent even
+					// where it runs past the end of the file.
+					long fillEnd = fillStart + fillTotal;
 					text = string.Format(Properties.HttpResolve.NameFile, new object[]
 					{
 						fillBlockSize,
@@ -539,7 +525,7 @@ namespace LorviTro.code.mtkFlashTool
 						{
 							blocks = fillEnd - current;
 						}
-						long position = fillRemainder + fillBlockSize * current;
+						long position = fileOffset;
 						int size = (int)(fillBlockSize * blocks);
 						float progress = 0f;
 						byte[] fillData;
