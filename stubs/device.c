@@ -44,6 +44,11 @@ static void send_all(const char *data, size_t n)
     }
 }
 
+static void say(const char *response)
+{
+    send_all(response, strlen(response));
+}
+
 static long attribute(const char *command, const char *name)
 {
     char key[64];
@@ -90,7 +95,7 @@ int main(int argc, char **argv)
         long start = attribute(command, "start_sector");
         int valid = size > 0 && count >= 0 && start >= 0;
         if (valid && strstr(command, "<program ")) {
-            send_all(ACK("true"), strlen(ACK("true")));
+            say(ACK("true"));
             fseek(image, start * size, SEEK_SET);
             for (size_t left = (size_t)size * count; left > 0;) {
                 if (have == 0)
@@ -101,7 +106,7 @@ int main(int argc, char **argv)
                 left -= part;
             }
             fflush(image);
-            send_all(ACK("false"), strlen(ACK("false")));
+            say(ACK("false"));
         } else if (valid && strstr(command, "<read ")) {
             /* Data and both responses go out in one burst, as the program expects. */
             size_t bytes = (size_t)size * count, head = strlen(ACK("true")), tail = strlen(ACK("false"));
@@ -113,7 +118,7 @@ int main(int argc, char **argv)
             send_all(out, head + bytes + tail);
             free(out);
         } else {
-            send_all(RESPONSE("NAK", ""), strlen(RESPONSE("NAK", "")));
+            say(RESPONSE("NAK", ""));
         }
     }
 }
