@@ -85,14 +85,48 @@ namespace LorviTro.Tests
         public void SparseImageLandsExpanded()
         {
             byte[] raw = Pattern(4096, 3);
-            // The fill chunk's 320 sectors take two writes of 256 and run past the file's end.
-            byte[] image = Sparse(1, 4096, 0xCAC1, 1, raw, 0xCAC2, 40, Fill(4), 0xCAC3, 2, new byte[0]);
+            // The CRC chunk's body is skipped. The fill chunk's 320 sectors take two writes of 256
+            // and run past the file's end.
+            byte[] image = Sparse(1, 4096, 0xCAC1, 1, raw, 0xCAC4, 0, Fill(4), 0xCAC2, 40, Fill(4), 0xCAC3, 2, new byte[0]);
             using (DeviceStandIn device = new DeviceStandIn())
             {
                 Window.Flash(device.Port, FileOf(image), "0", "0");
                 Assert.Equal("Finished", Row(device.Port).Status);
                 Assert.Equal(raw.Concat(Fill(40 * 4096)), device.Bytes());
             }
+        }
+
+        [Theory]
+        [InlineData(0xCAC1, 512)]
+        [InlineData(0xCAC2, 4)]
+        public void TwentiethChunkConfirmsTheLastTenBeforeTheNextJob(int lastType, int lastLength)
+        {
+            object[] chunks = Enumerable.Range(0, 19).SelectMany(i => new object[] { 0xCAC1, 1, Pattern(512, i) }).Concat(new object[] { lastType, 1, Fill(lastLength) }).ToArray();
+            using (DeviceStandIn device = new DeviceStandIn())
+            {
+                Window.Flash(device.Port, FileOf(Sparse(1, 512, chunks)), "0", "0");
+                string file = DeviceStandIn.NewFolder() + "/read.bin";
+                Window.Read(device.Port, file, "0", "20");
+                Assert.Equal(Enumerable.Range(0, 19).SelectMany(i => Pattern(512, i)).Concat(Fill(512)), File.ReadAllBytes(file));
+            }
+        }
+
+        [Fact]
+        public void SkipChunkOverFourGiBMovesTheNextChunkPastIt()
+        {
+            byte[] raw = Pattern(4096, 5);
+            byte[] landed = new byte[4096];
+            using (DeviceStandIn device = new DeviceStandIn())
+            {
+                Window.Flash(device.Port, FileOf(Sparse(1, 4096, 0xCAC3, 1 << 20, new byte[0], 0xCAC1, 1, raw)), "0", "0");
+                using (FileStream image = File.OpenRead(device.Image))
+                {
+                    image.Seek(1L << 32, SeekOrigin.Begin);
+                    image.Read(landed, 0, 4096);
+                }
+                File.Delete(device.Image);
+            }
+            Assert.Equal(raw, landed);
         }
 
         [Fact]
@@ -107,14 +141,15 @@ namespace LorviTro.Tests
         }
 
         [Theory]
-        [InlineData(2, 4096u, "0", StateWebMode.QueryRange)]
-        [InlineData(1, 1000u, "0", ConnectType.MatchByte)]
-        [InlineData(1, 4096u, "4", BindingStatementFilter.SpiColor)]
-        public void SparseHeaderFaultsRefuseTheImage(int major, uint blockSize, string maxSectors, string error)
+        [InlineData(2, 4096u, "0", StateWebMode.QueryRange, 0)]
+        [InlineData(1, 1000u, "0", ConnectType.MatchByte, 0)]
+        [InlineData(1, 4096u, "4", BindingStatementFilter.SpiColor, 0)]
+        [InlineData(1, 4096u, "16", BindingStatementFilter.SpiColor, 1 << 20)]
+        public void SparseHeaderFaultsRefuseTheImage(int major, uint blockSize, string maxSectors, string error, int skipBlocks)
         {
             using (DeviceStandIn device = new DeviceStandIn())
             {
-                Window.Flash(device.Port, FileOf(Sparse((ushort)major, blockSize, 0xCAC1, 1, Pattern((int)blockSize, 5))), "0", maxSectors);
+                Window.Flash(device.Port, FileOf(Sparse((ushort)major, blockSize, 0xCAC3, skipBlocks, new byte[0], 0xCAC1, 1, Pattern((int)blockSize, 5))), "0", maxSectors);
                 Assert.Equal(error, Row(device.Port).Message);
                 Assert.Equal("Failed", Row(device.Port).Status);
                 Assert.Contains(device.Port + ": " + error, File.ReadAllText(Log.File));

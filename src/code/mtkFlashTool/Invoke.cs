@@ -64,7 +64,7 @@ namespace LorviTro.code.mtkFlashTool
                                     // Recursion descends into the external hub; its entries go in
                                     // Category, and their indices are rewritten in the loop below.
                                     debugging.Category = Set(nodeName, nodeInfo[0].NumberOfPorts);
-                                    foreach (Invoke current in debugging.Category)
+                                    foreach (Invoke current in debugging.Category ?? new List<Invoke>())
                                     {
                                         try
                                         {

@@ -242,10 +242,11 @@ namespace LorviTro.code.mtkFlashTool
 						catch (IOException ex)
 						{
 							Properties.Log.Get(Properties.MethodSecurity.Creating + ex.ToString(), false);
+							throw;
 						}
 					}
-					// The position advances even when the write was skipped or failed, so later
-					// data keeps its offset.
+					// The position advances even when the write was skipped, so later data keeps
+					// its offset.
 					position += (long)length;
 				}
 			}
@@ -366,10 +367,10 @@ namespace LorviTro.code.mtkFlashTool
 			// Compares the unpacked image size in device sectors with maxCount; a maxCount of zero
 			// disables the limit. Example: 4096-byte blocks, 1000 blocks and 512-byte sectors give
 			// 8000 sectors.
-			if (blockSize != 0 && maxCount != 0 && (long)((ulong)(sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks)) / (long)blockSize > (long)maxCount)
+			if (blockSize != 0 && maxCount != 0 && (long)((ulong)sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks) / (long)blockSize > (long)maxCount)
 			{
 				text = BindingStatementFilter.SpiColor;
-				Properties.Log.Combo(args.Signature.Hooked.PortName, string.Format(Properties.MessageObject.Border, ((long)((ulong)(sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks)) / (long)blockSize).ToString(), maxCount.ToString()), true);
+				Properties.Log.Combo(args.Signature.Hooked.PortName, string.Format(Properties.MessageObject.Border, ((long)((ulong)sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks) / (long)blockSize).ToString(), maxCount.ToString()), true);
 			}
 			if (!string.IsNullOrEmpty(text))
 			{
@@ -385,7 +386,7 @@ namespace LorviTro.code.mtkFlashTool
 				// The chunk header struct is read, but the offset advances by uChunkHeaderSize
 				// from the image header, so any extra bytes in a larger chunk header are skipped.
 				fileOffset += (long)((ulong)sparseImageHeader.uChunkHeaderSize);
-				ulong chunkBytes = sparseImageHeader.uBlockSize * sparseChunkHeader.uChunkSize;
+				ulong chunkBytes = (ulong)sparseImageHeader.uBlockSize * sparseChunkHeader.uChunkSize;
 				long chunkLength = (long)chunkBytes;
 				// Example: uBlockSize 4096, uChunkSize 3 and sectorSize 512 give 12288 bytes,
 				// which is 24 sectors. A blockSize of zero reaches the throw above before this
@@ -422,7 +423,7 @@ namespace LorviTro.code.mtkFlashTool
 							confirmCount = 10;
 							confirm = true;
 						}
-						if (chunkIndex == sparseImageHeader.uTotalChunks)
+						else if (chunkIndex == sparseImageHeader.uTotalChunks)
 						{
 							confirmCount = writtenChunks % 10;
 							confirm = true;
@@ -489,7 +490,7 @@ namespace LorviTro.code.mtkFlashTool
 							confirmCount = 10;
 							confirm = true;
 						}
-						if (chunkIndex == sparseImageHeader.uTotalChunks)
+						else if (chunkIndex == sparseImageHeader.uTotalChunks)
 						{
 							confirmCount = writtenChunks % 10;
 							confirm = true;
@@ -569,9 +570,10 @@ namespace LorviTro.code.mtkFlashTool
 				}
 				else
 				{
-					// An unknown chunk type is logged and skipped, and fileOffset is not moved
-					// past any chunk body.
+					// An unknown chunk type, such as a CRC chunk, is logged and skipped, and
+					// fileOffset is moved past its body.
 					Properties.Log.Combo(args.Signature.Hooked.PortName, string.Format(Renderer.ChainLog, sparseChunkHeader.uChunkType.ToString()), true);
+					fileOffset += (long)((ulong)sparseChunkHeader.uTotalSize) - (long)((ulong)sparseImageHeader.uChunkHeaderSize);
 				}
 			}
 		}
