@@ -4,25 +4,18 @@ using LorviTro.code.module;
 
 namespace LorviTro.code.mtkFlashTool
 {
-	// Token: 0x02000048 RID: 72
 	public class MuiAsync
 	{
-		// Token: 0x040005B0 RID: 1456
 		public FileStream Group;
 
-		// Token: 0x040005B2 RID: 1458
 		public string Trust;
 
-		// Token: 0x040005B3 RID: 1459
 		public string Directory;
 
-		// Token: 0x040005B4 RID: 1460
 		public long Ull;
 
-		// Token: 0x040005B5 RID: 1461
 		public System.Collections.Generic.List<ServicePaddingCalendar> Flags = new System.Collections.Generic.List<ServicePaddingCalendar>();
 
-		// Token: 0x06000167 RID: 359 RVA: 0x0000DC64 File Offset: 0x0000BE64
 		public MuiAsync(string device, string filePath)
 		{
 			this.Directory = device;
@@ -31,7 +24,6 @@ namespace LorviTro.code.mtkFlashTool
 			this.Send(filePath, false);
 		}
 
-		// Token: 0x06000168 RID: 360 RVA: 0x0000DCC8 File Offset: 0x0000BEC8
 		public MuiAsync(string device, string filePath, bool writable)
 		{
 			this.Directory = device;
@@ -42,7 +34,6 @@ namespace LorviTro.code.mtkFlashTool
 			this.Send(filePath, writable);
 		}
 
-		// Token: 0x06000169 RID: 361 RVA: 0x0000DD2C File Offset: 0x0000BF2C
 		public bool Last(string filePath)
 		{
 			bool result = false;
@@ -66,7 +57,6 @@ namespace LorviTro.code.mtkFlashTool
 			return result;
 		}
 
-		// Token: 0x0600016A RID: 362 RVA: 0x0000DDA0 File Offset: 0x0000BFA0
 		public bool Send(string filePath, bool writable)
 		{
 			this.Trust = filePath;
@@ -100,7 +90,6 @@ namespace LorviTro.code.mtkFlashTool
 			return result;
 		}
 
-		// Token: 0x0600016B RID: 363 RVA: 0x0000DE6C File Offset: 0x0000C06C
 		public int Read(global::System.IO.Ports.SerialPort port, int offset, int size)
 		{
 			if (!port.IsOpen)
@@ -113,7 +102,6 @@ namespace LorviTro.code.mtkFlashTool
 			return result;
 		}
 
-		// Token: 0x0600016C RID: 364 RVA: 0x0000DEC0 File Offset: 0x0000C0C0
 		public void Link(ArgsType args, string name, string count, string seed, string component, string selector, string offset, string flow, string disp, string target, bool source, int? option)
 		{
 			long total;
@@ -253,7 +241,6 @@ namespace LorviTro.code.mtkFlashTool
 			while (!finished);
 		}
 
-		// Token: 0x0600016D RID: 365 RVA: 0x0000E3DC File Offset: 0x0000C5DC
 		public void Callback(ArgsType args, string label, string count, string type, string startSector, string byteOffset, string sectorSize, string extra, string partition, bool confirm, int? confirmCount)
 		{
 			long total;
@@ -319,7 +306,6 @@ namespace LorviTro.code.mtkFlashTool
 			}
 		}
 
-		// Token: 0x0600016E RID: 366 RVA: 0x0000E508 File Offset: 0x0000C708
 		public void Hash(ArgsType args, string startSector, string maxSectors, string type, string flags, string sectorSize, string extra, string partition)
 		{
 			string text = ParallelPosition.Xml;
@@ -578,7 +564,6 @@ namespace LorviTro.code.mtkFlashTool
 			}
 		}
 
-		// Token: 0x0600016F RID: 367 RVA: 0x0000EDD4 File Offset: 0x0000CFD4
 		public byte[] Path(long offset, int size, ref int readLength)
 		{
 			float progress = 0f;
@@ -602,7 +587,6 @@ namespace LorviTro.code.mtkFlashTool
 			return buffer;
 		}
 
-		// Token: 0x06000170 RID: 368 RVA: 0x0000EEAC File Offset: 0x0000D0AC
 		public long Right()
 		{
 			MuiAsync muiAsync = this;
@@ -615,7 +599,6 @@ namespace LorviTro.code.mtkFlashTool
 			return muiAsync.Ull;
 		}
 
-		// Token: 0x06000171 RID: 369 RVA: 0x0000EED0 File Offset: 0x0000D0D0
 		public void Moniker()
 		{
 			if (this.Group != null)
