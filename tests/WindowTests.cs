@@ -39,7 +39,7 @@ namespace LorviTro.Tests
                 rows = window.Devices.Items.Cast<ListViewItem>().Select(row => row.Text).ToArray();
                 window.Close();
             });
-            SwitchPublicOne.Store();
+            Program.Main();
             Assert.Equal(new[] { "COM1" }, rows);
         }
 

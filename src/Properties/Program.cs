@@ -5,13 +5,13 @@ using LorviTro.code.mtkFlashTool;
 
 namespace LorviTro.Properties
 {
-    public static class SwitchPublicOne
+    public static class Program
     {
         /// <summary>
         /// 应用程序的主入口点。
         /// </summary>
         [STAThread]
-        public static void Store()
+        public static void Main()
         {
             // Visual styles and text rendering must be set before the first window is created, or
             // the call throws.
@@ -19,16 +19,10 @@ namespace LorviTro.Properties
             Application.SetCompatibleTextRenderingDefault(false);
             BufferLicense BufferLicense = new BufferLicense();
             
-            var DebugParseCallback = UnloadedPaint.Default;
+            var settings = Settings.Default;
             
             // The message loop runs until BufferLicense closes.
             Application.Run(BufferLicense);
-        }
-
-        [STAThread]
-        public static void Main()
-        {
-            Store();
         }
     }
 }
