@@ -11,7 +11,7 @@ namespace LorviTro.Tests
     /// <summary>The main window's jobs on the device stand-in, through the real device connection.</summary>
     public class DeviceTests
     {
-        private static readonly BufferLicense Window = new BufferLicense();
+        private static readonly MainForm Window = new MainForm();
 
         private static byte[] Pattern(int length, int seed)
         {
@@ -43,7 +43,7 @@ namespace LorviTro.Tests
             {
                 blocks += (uint)(int)chunks[i + 1];
             }
-            writer.Write(BufferLicense.SparseMagic);
+            writer.Write(MainForm.SparseMagic);
             writer.Write(major);
             writer.Write((ushort)0);
             writer.Write((ushort)28);

@@ -34,7 +34,7 @@ namespace LorviTro.Tests
         {
             DataAccess.Flow(ActionData.Week, "COM1");
             string[] rows = null;
-            WhenShown<BufferLicense>(window =>
+            WhenShown<MainForm>(window =>
             {
                 rows = window.Devices.Items.Cast<ListViewItem>().Select(row => row.Text).ToArray();
                 window.Close();
@@ -47,12 +47,12 @@ namespace LorviTro.Tests
         public void ComPortsAreSavedSortedAndReloadedIntoTheFirstBoxes()
         {
             DataAccess.Flow(ActionData.Week, string.Empty);
-            BufferLicense window = new BufferLicense();
+            MainForm window = new MainForm();
             WhenShown<ComPortConfig>(dialog =>
             {
-                dialog.Rows.Text = "COM9";
-                dialog.Error.Text = "COM3 ";
-                dialog.Graphics.PerformClick();
+                dialog.txtPort1.Text = "COM9";
+                dialog.txtPort3.Text = "COM3 ";
+                dialog.btnSave.PerformClick();
             });
             window.OpenPorts(null, EventArgs.Empty);
             Assert.Equal("COM3,COM9", DataAccess.Resolve(ActionData.Week));
@@ -61,7 +61,7 @@ namespace LorviTro.Tests
             string[] boxes = null;
             WhenShown<ComPortConfig>(dialog =>
             {
-                boxes = new[] { dialog.Rows.Text, dialog.Backward.Text, dialog.Error.Text };
+                boxes = new[] { dialog.txtPort1.Text, dialog.txtPort2.Text, dialog.txtPort3.Text };
                 dialog.Close();
             });
             window.OpenPorts(null, EventArgs.Empty);
@@ -71,9 +71,9 @@ namespace LorviTro.Tests
         [Fact]
         public void WindowTextShowsWhatTheWindowLastLogged()
         {
-            BufferLicense window = new BufferLicense();
-            window.Logger("USB usb1");
-            window.Gradient();
+            MainForm window = new MainForm();
+            window.SetStatusText("USB usb1");
+            window.UpdateView();
             Assert.Equal("LorviTro USB usb1", window.Text);
         }
 

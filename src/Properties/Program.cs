@@ -17,12 +17,12 @@ namespace LorviTro.Properties
             // the call throws.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            BufferLicense BufferLicense = new BufferLicense();
+            MainForm mainForm = new MainForm();
             
             var settings = Settings.Default;
             
-            // The message loop runs until BufferLicense closes.
-            Application.Run(BufferLicense);
+            // The message loop runs until mainForm closes.
+            Application.Run(mainForm);
         }
     }
 }

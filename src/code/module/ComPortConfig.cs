@@ -8,24 +8,24 @@ namespace LorviTro.code.module
 {
     public partial class ComPortConfig : Form
     {
-        public BufferLicense Value;
+        public MainForm MainForm;
         
         public ComPortConfig()
         {
-            From();
+            InitializeComponent();
         }
 
         /// <summary>
         /// Load handler: fills only empty text boxes from the saved list, in the group box's
         /// control order, and stops once the saved entries run out.
         /// </summary>
-        public void Get(object protection, EventArgs options)
+        public void ComPortConfig_Load(object sender, EventArgs e)
         {
-            this.Value = (BufferLicense)this.Owner;
+            this.MainForm = (MainForm)this.Owner;
             
             string[] arrPorts = DataAccess.Resolve(ActionData.Week).Split(new char[] { ',' });
             int idx = 0;
-            foreach (Control control in this.Bfinal.Controls)
+            foreach (Control control in this.groupPorts.Controls)
             {
                 // Guards the index so a stored list shorter than the boxes never reads past the
                 // array.
@@ -47,10 +47,10 @@ namespace LorviTro.code.module
         /// Collects every non-empty box, trims it, sorts, and saves the result as one string, so a
         /// reload returns the ports in sorted order rather than typed order.
         /// </summary>
-        public void Resolve(object addresses, EventArgs @out)
+        public void btnSave_Click(object sender, EventArgs e)
         {
             List<string> arrPorts = new List<string>();
-            foreach (Control control in this.Bfinal.Controls)
+            foreach (Control control in this.groupPorts.Controls)
             {
                 if (control is TextBox)
                 {
@@ -69,13 +69,13 @@ namespace LorviTro.code.module
             this.Close();
         }
 
-        protected override void Dispose(bool ctx)
+        protected override void Dispose(bool disposing)
         {
-            if (ctx && (this.Log != null))
+            if (disposing && (this.components != null))
             {
-                this.Log.Dispose();
+                this.components.Dispose();
             }
-            base.Dispose(ctx);
+            base.Dispose(disposing);
         }
     }
 }

@@ -1,9 +1,9 @@
 using System.Windows.Forms;
 namespace LorviTro.code.mtkFlashTool
 {
-    partial class BufferLicense
+    partial class MainForm
     {
-        public System.ComponentModel.IContainer Parts;
+        public System.ComponentModel.IContainer components;
         public System.Windows.Forms.Label FileLabel;
         public TextBox FileBox;
         public System.Windows.Forms.Label StartLabel;
@@ -18,9 +18,9 @@ namespace LorviTro.code.mtkFlashTool
         public TreeView Hubs;
         public Timer Ticker;
 
-        public void From()
+        public void InitializeComponent()
         {
-            this.Parts = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             this.FileLabel = new System.Windows.Forms.Label();
             this.FileBox = new TextBox();
             this.StartLabel = new System.Windows.Forms.Label();
@@ -33,7 +33,7 @@ namespace LorviTro.code.mtkFlashTool
             this.UsbButton = new Button();
             this.Devices = new ListView();
             this.Hubs = new TreeView();
-            this.Ticker = new Timer(this.Parts);
+            this.Ticker = new Timer(this.components);
             this.SuspendLayout();
 
             this.FileLabel.AutoSize = true;
@@ -90,7 +90,7 @@ namespace LorviTro.code.mtkFlashTool
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(718, 460);
             this.Controls.AddRange(new Control[] { this.FileLabel, this.FileBox, this.StartLabel, this.StartBox, this.CountLabel, this.CountBox, this.PortsButton, this.FlashButton, this.ReadButton, this.UsbButton, this.Devices, this.Hubs });
-            this.Name = "BufferLicense";
+            this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "LorviTro";
             this.ResumeLayout(false);

@@ -14,16 +14,16 @@ namespace LorviTro.code.mtkFlashTool
     /// The main window: a row for each port of the saved COM port list, the jobs that run on each
     /// of them, and the USB port tree of the hub that the UsbHub setting names.
     /// </summary>
-    public partial class BufferLicense : MinHandler
+    public partial class MainForm : BaseForm
     {
         public const string SectorSize = "512";
         public const string Partition = "0";
         public const string UsbHub = "UsbHub";
         public const uint SparseMagic = 3978755898u;
 
-        public BufferLicense()
+        public MainForm()
         {
-            From();
+            InitializeComponent();
             this.Reload();
         }
 
@@ -62,7 +62,7 @@ namespace LorviTro.code.mtkFlashTool
             string file = Path.GetFullPath(this.FileBox.Text);
             string start = this.StartBox.Text;
             string count = this.CountBox.Text;
-            this.Logger(name + " " + file);
+            this.SetStatusText(name + " " + file);
             foreach (ListViewItem row in this.Devices.Items)
             {
                 string port = row.Text;
@@ -146,7 +146,7 @@ namespace LorviTro.code.mtkFlashTool
         public void ShowUsb(object sender, EventArgs e)
         {
             string hub = DataAccess.Resolve(UsbHub);
-            this.Logger("USB " + hub);
+            this.SetStatusText("USB " + hub);
             UsbNodeInformation[] node = USB.GetUsbNodeInformation(hub);
             List<Invoke> ports = node == null ? null : mtkFlashTool.Invoke.Set(hub, node[0].NumberOfPorts);
             this.Hubs.Nodes.Clear();
@@ -173,11 +173,11 @@ namespace LorviTro.code.mtkFlashTool
 
         private void Tick(object sender, EventArgs e)
         {
-            this.Gradient();
+            this.UpdateView();
         }
 
         /// <summary>Shows each row's latest progress, message and state, and the window's text.</summary>
-        public override void Gradient()
+        public override void UpdateView()
         {
             lock (ItemImplPrinter.Devices)
             {
@@ -192,7 +192,7 @@ namespace LorviTro.code.mtkFlashTool
                     }
                 }
             }
-            this.Text = "LorviTro " + this.Create();
+            this.Text = "LorviTro " + this.GetStatusText();
         }
     }
 }
