@@ -176,13 +176,13 @@ namespace LorviTro.Tests
             byte[] content = Pattern(1024, 11);
             using (DeviceStandIn device = new DeviceStandIn())
             {
-                ArgsType args = new ArgsType(device.Port);
+                DeviceConnection connection = new DeviceConnection(device.Port);
                 MuiAsync source = new MuiAsync(device.Port, FileOf(content));
-                args.Signature.Scroll(string.Format(HttpResolve.NameFile, 512, 1, 3, 0, "range"), false);
-                source.Read(args.Signature.Hooked, 256, 512);
+                connection.Device.SendCommand(string.Format(HttpResolve.NameFile, 512, 1, 3, 0, "range"), false);
+                source.Read(connection.Device.Port, 256, 512);
                 string message = null;
-                Assert.True(args.Signature.Buffer(ref message, 1));
-                args.Signature.Hooked.Close();
+                Assert.True(connection.Device.WaitForAcks(ref message, 1));
+                connection.Device.Port.Close();
                 source.Moniker();
                 Assert.Equal(content.Skip(256).Take(512), device.Bytes().Skip(3 * 512));
             }

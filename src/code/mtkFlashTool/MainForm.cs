@@ -76,7 +76,7 @@ namespace LorviTro.code.mtkFlashTool
         /// </summary>
         public void Flash(string port, string file, string start, string count)
         {
-            this.Run(port, args =>
+            this.Run(port, connection =>
             {
                 MuiAsync image = new MuiAsync(port, file);
                 try
@@ -85,11 +85,11 @@ namespace LorviTro.code.mtkFlashTool
                     string label = Path.GetFileNameWithoutExtension(file);
                     if (BitConverter.ToUInt32(image.Path(0, 4, ref read), 0) == SparseMagic)
                     {
-                        image.Hash(args, start, count, "0", "0", SectorSize, Partition, label);
+                        image.Hash(connection, start, count, "0", "0", SectorSize, Partition, label);
                     }
                     else
                     {
-                        image.Callback(args, start, "0", "0", "0", "0", SectorSize, Partition, label, true, 1);
+                        image.Callback(connection, start, "0", "0", "0", "0", SectorSize, Partition, label, true, 1);
                     }
                 }
                 finally
@@ -102,12 +102,12 @@ namespace LorviTro.code.mtkFlashTool
         /// <summary>Reads count sectors from sector start of the device on port into file.</summary>
         public void Read(string port, string file, string start, string count)
         {
-            this.Run(port, args =>
+            this.Run(port, connection =>
             {
                 MuiAsync target = new MuiAsync(port, file, true);
                 try
                 {
-                    target.Link(args, start, count, "0", "0", Path.GetFileNameWithoutExtension(file), "0", SectorSize, Partition, Path.GetFileName(file), false, null);
+                    target.Link(connection, start, count, "0", "0", Path.GetFileNameWithoutExtension(file), "0", SectorSize, Partition, Path.GetFileName(file), false, null);
                 }
                 finally
                 {
@@ -120,18 +120,18 @@ namespace LorviTro.code.mtkFlashTool
         /// Opens the device on port, runs job, closes the port and records how the job ended in the
         /// port's row and, on an error, in the log.
         /// </summary>
-        private void Run(string port, Action<ArgsType> job)
+        private void Run(string port, Action<DeviceConnection> job)
         {
             try
             {
-                ArgsType args = new ArgsType(port);
+                DeviceConnection connection = new DeviceConnection(port);
                 try
                 {
-                    job(args);
+                    job(connection);
                 }
                 finally
                 {
-                    args.Signature.Hooked.Close();
+                    connection.Device.Port.Close();
                 }
                 ItemImplPrinter.Get(port, 1f, "Done", "Finished", true);
             }

@@ -102,7 +102,7 @@ namespace LorviTro.code.mtkFlashTool
 			return result;
 		}
 
-		public void Link(ArgsType args, string name, string count, string seed, string component, string selector, string offset, string flow, string disp, string target, bool source, int? option)
+		public void Link(DeviceConnection connection, string name, string count, string seed, string component, string selector, string offset, string flow, string disp, string target, bool source, int? option)
 		{
 			long total;
 			// A count of zero is treated as unlimited.
@@ -123,7 +123,7 @@ namespace LorviTro.code.mtkFlashTool
 				selector,
 				target
 			});
-			args.Signature.Scroll(text, false);
+			connection.Device.SendCommand(text, false);
 			bool waitingForHeader = true;
 			bool finished = false;
 			long position = startOffset;
@@ -131,9 +131,9 @@ namespace LorviTro.code.mtkFlashTool
 			{
 				byte[] data = null;
 				bool hasData = false;
-				byte[] received = args.Signature.Begin();
-				int length = args.Signature.Status.Length;
-				string portName = args.Signature.Hooked.PortName;
+				byte[] received = connection.Device.Receive();
+				int length = connection.Device.Received.Length;
+				string portName = connection.Device.Port.PortName;
 				text = string.Format(AttributeInsertstructSecurity.DataCollection, length, position);
 				Properties.Log.Combo(portName, text, true);
 				if (waitingForHeader)
@@ -144,7 +144,7 @@ namespace LorviTro.code.mtkFlashTool
 						stringBuilder.Append(Convert.ToChar(received[i]).ToString());
 					}
 					text = stringBuilder.ToString();
-					portName = args.Signature.Hooked.PortName;
+					portName = connection.Device.Port.PortName;
 					Properties.Log.Combo(portName, ExpressionModeInstantiation.EventValue + text, true);
 					if (text.IndexOf(Properties.UnknownElements.ValueName) >= 0)
 					{
@@ -160,7 +160,7 @@ namespace LorviTro.code.mtkFlashTool
 						{
 							throw new Exception(ListString.ControlSet);
 						}
-						portName = args.Signature.Hooked.PortName;
+						portName = connection.Device.Port.PortName;
 						Properties.Log.Combo(portName, Properties.Cookie.Visual + hoverIndex + TimesUserButtons.TextCaller + dataIndex, true);
 						waitingForHeader = false;
 						hasData = true;
@@ -190,7 +190,7 @@ namespace LorviTro.code.mtkFlashTool
 						stringBuilder.Append(Convert.ToChar(tail[j]).ToString());
 					}
 					text = stringBuilder.ToString();
-					portName = args.Signature.Hooked.PortName;
+					portName = connection.Device.Port.PortName;
 					Properties.Log.Combo(portName, Context.Two + text, true);
 					if (text.IndexOf(Sticky.Mapping) >= 0)
 					{
@@ -204,14 +204,14 @@ namespace LorviTro.code.mtkFlashTool
 						// drops the marker and anything after it.
 						dataLength = dataLength - (tailLength - endIndex);
 						length = dataLength;
-						portName = args.Signature.Hooked.PortName;
+						portName = connection.Device.Port.PortName;
 						Properties.Log.Combo(portName, RegistryInternal.Rid + endIndex, true);
 						byte[] trimmed = new byte[dataLength];
 						global::System.Array.Copy(data, 0, trimmed, 0, length);
 						data = trimmed;
 					}
 				}
-				portName = args.Signature.Hooked.PortName;
+				portName = connection.Device.Port.PortName;
 				text = string.Format(Properties.Wait.UsageRows, length, position);
 				Properties.Log.Combo(portName, text, true);
 				if (dataLength > 0 && hasData)
@@ -241,7 +241,7 @@ namespace LorviTro.code.mtkFlashTool
 			while (!finished);
 		}
 
-		public void Callback(ArgsType args, string label, string count, string type, string startSector, string byteOffset, string sectorSize, string extra, string partition, bool confirm, int? confirmCount)
+		public void Callback(DeviceConnection connection, string label, string count, string type, string startSector, string byteOffset, string sectorSize, string extra, string partition, bool confirm, int? confirmCount)
 		{
 			long total;
 			if ((total = Convert.ToInt64(count)) == 0L)
@@ -273,40 +273,40 @@ namespace LorviTro.code.mtkFlashTool
 				extraValue,
 				partition
 			});
-			args.Signature.Scroll(text, false);
+			connection.Device.SendCommand(text, false);
 			long current = start;
 			while (current < end)
 			{
 				long blocks;
-				if (end - current >= (long)args.Signature.Name)
+				if (end - current >= (long)connection.Device.SectorsPerWrite)
 				{
-					blocks = (long)args.Signature.Name;
+					blocks = (long)connection.Device.SectorsPerWrite;
 				}
 				else
 				{
 					blocks = end - current;
 				}
 				long position = offset + blockSize * current;
-				// The last batch can be shorter than Signature.Name sectors. Advancing by the full
-				// Name is still correct, because after that batch current passes end and the loop
-				// stops.
+				// The last batch can be shorter than Device.SectorsPerWrite sectors. Advancing by the
+				// full SectorsPerWrite is still correct, because after that batch current passes end
+				// and the loop stops.
 				int size = (int)(blockSize * blocks);
 				int readLength = 0;
 				byte[] data = this.Path(position, size, ref readLength);
-				args.Signature.Hash(data, 0, data.Length);
-				current += (long)args.Signature.Name;
+				connection.Device.Write(data, 0, data.Length);
+				current += (long)connection.Device.SectorsPerWrite;
 			}
 			if (confirm)
 			{
 				text = null;
-				if (!args.Signature.Buffer(ref text, confirmCount.Value))
+				if (!connection.Device.WaitForAcks(ref text, confirmCount.Value))
 				{
 					throw new Exception(text);
 				}
 			}
 		}
 
-		public void Hash(ArgsType args, string startSector, string maxSectors, string type, string flags, string sectorSize, string extra, string partition)
+		public void Hash(DeviceConnection connection, string startSector, string maxSectors, string type, string flags, string sectorSize, string extra, string partition)
 		{
 			string text = ParallelPosition.Xml;
 			long sector = (long)Convert.ToInt32(startSector);
@@ -319,12 +319,12 @@ namespace LorviTro.code.mtkFlashTool
 			if (flagValue != 0)
 			{
 				text = ConnectType.MatchByte;
-				Properties.Log.Combo(args.Signature.Hooked.PortName, text, true);
+				Properties.Log.Combo(connection.Device.Port.PortName, text, true);
 			}
 			if (blockSize == 0)
 			{
 				text = ConnectType.MatchByte;
-				Properties.Log.Combo(args.Signature.Hooked.PortName, ConnectType.MatchByte, true);
+				Properties.Log.Combo(connection.Device.Port.PortName, ConnectType.MatchByte, true);
 			}
 			// The sparse header is read from file offset 0 and its own uFileHeaderSize decides
 			// where the first chunk header starts, so a header larger than the struct is skipped
@@ -338,17 +338,17 @@ namespace LorviTro.code.mtkFlashTool
 			if (sparseImageHeader.uMagic != 3978755898u)
 			{
 				text = ConnectType.MatchByte;
-				Properties.Log.Combo(args.Signature.Hooked.PortName, string.Format(ElementLongItem.PolicyBuffer, sparseImageHeader.uMagic.ToString()), true);
+				Properties.Log.Combo(connection.Device.Port.PortName, string.Format(ElementLongItem.PolicyBuffer, sparseImageHeader.uMagic.ToString()), true);
 			}
 			if (sparseImageHeader.uMajorVersion != 1)
 			{
 				text = Properties.StateWebMode.QueryRange;
-				Properties.Log.Combo(args.Signature.Hooked.PortName, string.Format(Renderer.ChainLog, sparseImageHeader.uMajorVersion.ToString()), true);
+				Properties.Log.Combo(connection.Device.Port.PortName, string.Format(Renderer.ChainLog, sparseImageHeader.uMajorVersion.ToString()), true);
 			}
 			if (blockSize != 0 && (long)((ulong)sparseImageHeader.uBlockSize) % (long)blockSize != 0L)
 			{
 				text = ConnectType.MatchByte;
-				Properties.Log.Combo(args.Signature.Hooked.PortName, string.Format(ElementLongItem.PolicyBuffer, sparseImageHeader.uBlockSize.ToString()), true);
+				Properties.Log.Combo(connection.Device.Port.PortName, string.Format(ElementLongItem.PolicyBuffer, sparseImageHeader.uBlockSize.ToString()), true);
 			}
 			// Compares the unpacked image size in device sectors with maxCount; a maxCount of zero
 			// disables the limit. Example: 4096-byte blocks, 1000 blocks and 512-byte sectors give
@@ -356,7 +356,7 @@ namespace LorviTro.code.mtkFlashTool
 			if (blockSize != 0 && maxCount != 0 && (long)((ulong)sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks) / (long)blockSize > (long)maxCount)
 			{
 				text = BindingStatementFilter.SpiColor;
-				Properties.Log.Combo(args.Signature.Hooked.PortName, string.Format(Properties.MessageObject.Border, ((long)((ulong)sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks) / (long)blockSize).ToString(), maxCount.ToString()), true);
+				Properties.Log.Combo(connection.Device.Port.PortName, string.Format(Properties.MessageObject.Border, ((long)((ulong)sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks) / (long)blockSize).ToString(), maxCount.ToString()), true);
 			}
 			if (!string.IsNullOrEmpty(text))
 			{
@@ -384,8 +384,8 @@ namespace LorviTro.code.mtkFlashTool
 					// throws, because the data offset that follows would be wrong.
 					if ((long)((ulong)sparseChunkHeader.uTotalSize) != (long)((ulong)sparseImageHeader.uChunkHeaderSize) + chunkLength)
 					{
-						Properties.Log.Combo(args.Signature.Hooked.PortName, ConnectType.MatchByte, true);
-						Properties.Log.Combo(args.Signature.Hooked.PortName, BorderCallback.CreateStack + sparseChunkHeader.uTotalSize + Label.MaxHandle + sparseImageHeader.uChunkHeaderSize + ExpressionSchemaSettings.Allowed + chunkLength, true);
+						Properties.Log.Combo(connection.Device.Port.PortName, ConnectType.MatchByte, true);
+						Properties.Log.Combo(connection.Device.Port.PortName, BorderCallback.CreateStack + sparseChunkHeader.uTotalSize + Label.MaxHandle + sparseImageHeader.uChunkHeaderSize + ExpressionSchemaSettings.Allowed + chunkLength, true);
 						throw new Exception(ConnectType.MatchByte);
 					}
 					writtenChunks++;
@@ -418,7 +418,7 @@ namespace LorviTro.code.mtkFlashTool
 					// Callback takes the file position as a sector index plus a byte remainder. It
 					// rebuilds the position as remainder + sectorSize * index, which equals
 					// fileOffset.
-					this.Callback(args, sector.ToString(), chunkSectors.ToString(), type, (fileOffset / (long)blockSize).ToString(), (fileOffset % (long)blockSize).ToString(), sectorSize, extra, partition, confirm, new int?(confirmCount));
+					this.Callback(connection, sector.ToString(), chunkSectors.ToString(), type, (fileOffset / (long)blockSize).ToString(), (fileOffset % (long)blockSize).ToString(), sectorSize, extra, partition, confirm, new int?(confirmCount));
 					// Skips the raw data just streamed so that fileOffset points at the next chunk
 					// header.
 					fileOffset += (long)blockSize * chunkSectors;
@@ -428,8 +428,8 @@ namespace LorviTro.code.mtkFlashTool
 				{
 					if (sparseChunkHeader.uTotalSize != sparseImageHeader.uChunkHeaderSize)
 					{
-						Properties.Log.Combo(args.Signature.Hooked.PortName, ConnectType.MatchByte, true);
-						Properties.Log.Combo(args.Signature.Hooked.PortName, Properties.GraphicsGroupMode.CalledWrite + sparseChunkHeader.uTotalSize + Label.MaxHandle + sparseImageHeader.uChunkHeaderSize + ExpressionSchemaSettings.Allowed + chunkLength, true);
+						Properties.Log.Combo(connection.Device.Port.PortName, ConnectType.MatchByte, true);
+						Properties.Log.Combo(connection.Device.Port.PortName, Properties.GraphicsGroupMode.CalledWrite + sparseChunkHeader.uTotalSize + Label.MaxHandle + sparseImageHeader.uChunkHeaderSize + ExpressionSchemaSettings.Allowed + chunkLength, true);
 					}
 					// A skip chunk sends nothing and only moves the target sector forward.
 					sector += chunkSectors;
@@ -442,7 +442,7 @@ namespace LorviTro.code.mtkFlashTool
 						if (pending > 0)
 						{
 							text = null;
-							if (!args.Signature.Buffer(ref text, pending))
+							if (!connection.Device.WaitForAcks(ref text, pending))
 							{
 								throw new Exception(text);
 							}
@@ -455,7 +455,7 @@ namespace LorviTro.code.mtkFlashTool
 					// size must be exactly header + 4.
 					if ((long)((ulong)sparseChunkHeader.uTotalSize) != (long)(sparseImageHeader.uChunkHeaderSize + 4U))
 					{
-						Properties.Log.Combo(args.Signature.Hooked.PortName, ConnectType.MatchByte, true);
+						Properties.Log.Combo(connection.Device.Port.PortName, ConnectType.MatchByte, true);
 						throw new Exception(ConnectType.MatchByte);
 					}
 					writtenChunks++;
@@ -499,14 +499,14 @@ namespace LorviTro.code.mtkFlashTool
 						extraValue,
 						partition
 					});
-					args.Signature.Scroll(text, false);
+					connection.Device.SendCommand(text, false);
 					long current = fillStart;
 					while (current < fillEnd)
 					{
 						long blocks;
-						if (fillEnd - current >= (long)args.Signature.Name)
+						if (fillEnd - current >= (long)connection.Device.SectorsPerWrite)
 						{
-							blocks = (long)args.Signature.Name;
+							blocks = (long)connection.Device.SectorsPerWrite;
 						}
 						else
 						{
@@ -538,13 +538,13 @@ namespace LorviTro.code.mtkFlashTool
 							progress = (float)position / (float)fileLength;
 						}
 						ItemImplPrinter.Get(this.Directory, new float?(progress), null, ConverterElementMui.Member, false);
-						args.Signature.Hash(fillData, 0, fillData.Length);
-						current += (long)args.Signature.Name;
+						connection.Device.Write(fillData, 0, fillData.Length);
+						current += (long)connection.Device.SectorsPerWrite;
 					}
 					if (confirm)
 					{
 						text = null;
-						if (!args.Signature.Buffer(ref text, confirmCount))
+						if (!connection.Device.WaitForAcks(ref text, confirmCount))
 						{
 							throw new Exception(text);
 						}
@@ -558,7 +558,7 @@ namespace LorviTro.code.mtkFlashTool
 				{
 					// An unknown chunk type, such as a CRC chunk, is logged and skipped, and
 					// fileOffset is moved past its body.
-					Properties.Log.Combo(args.Signature.Hooked.PortName, string.Format(Renderer.ChainLog, sparseChunkHeader.uChunkType.ToString()), true);
+					Properties.Log.Combo(connection.Device.Port.PortName, string.Format(Renderer.ChainLog, sparseChunkHeader.uChunkType.ToString()), true);
 					fileOffset += (long)((ulong)sparseChunkHeader.uTotalSize) - (long)((ulong)sparseImageHeader.uChunkHeaderSize);
 				}
 			}

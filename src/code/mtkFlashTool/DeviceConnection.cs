@@ -6,13 +6,13 @@ using System.Text;
 namespace LorviTro.code.mtkFlashTool
 {
     /// <summary>The device connection that the jobs hand to MuiAsync.</summary>
-    public class ArgsType
+    public class DeviceConnection
     {
-        public PortSignature Signature;
+        public SerialDevice Device;
 
-        public ArgsType(string portName)
+        public DeviceConnection(string portName)
         {
-            this.Signature = new PortSignature(portName);
+            this.Device = new SerialDevice(portName);
         }
     }
 
@@ -21,30 +21,30 @@ namespace LorviTro.code.mtkFlashTool
     /// each command with an ACK response carrying rawmode="true" and, once all its bytes are in,
     /// one carrying rawmode="false"; any other answer is a NAK.
     /// </summary>
-    public class PortSignature
+    public class SerialDevice
     {
-        public SerialPort Hooked;
+        public SerialPort Port;
 
         /// <summary>How many sectors go in one write.</summary>
-        public int Name = 256;
+        public int SectorsPerWrite = 256;
 
-        /// <summary>The bytes that the last Begin returned.</summary>
-        public byte[] Status;
+        /// <summary>The bytes that the last Receive returned.</summary>
+        public byte[] Received;
 
-        public PortSignature(string portName)
+        public SerialDevice(string portName)
         {
-            this.Hooked = new SerialPort(portName, 115200);
-            this.Hooked.WriteTimeout = 10000;
-            this.Hooked.Open();
+            this.Port = new SerialPort(portName, 115200);
+            this.Port.WriteTimeout = 10000;
+            this.Port.Open();
         }
 
         /// <summary>Sends one XML command and, when wait is set, takes the device's answer.</summary>
-        public void Scroll(string command, bool wait)
+        public void SendCommand(string command, bool wait)
         {
-            this.Hooked.Write(command);
+            this.Port.Write(command);
             if (wait)
             {
-                this.Begin();
+                this.Receive();
             }
         }
 
@@ -52,44 +52,44 @@ namespace LorviTro.code.mtkFlashTool
         /// All bytes the device sends until it pauses; throws TimeoutException when nothing comes
         /// in time.
         /// </summary>
-        public byte[] Begin()
+        public byte[] Receive()
         {
             MemoryStream received = new MemoryStream();
             byte[] buffer = new byte[65536];
-            this.Hooked.ReadTimeout = 10000;
-            int count = this.Hooked.Read(buffer, 0, buffer.Length);
-            this.Hooked.ReadTimeout = 200;
+            this.Port.ReadTimeout = 10000;
+            int count = this.Port.Read(buffer, 0, buffer.Length);
+            this.Port.ReadTimeout = 200;
             while (count > 0)
             {
                 received.Write(buffer, 0, count);
                 try
                 {
-                    count = this.Hooked.Read(buffer, 0, buffer.Length);
+                    count = this.Port.Read(buffer, 0, buffer.Length);
                 }
                 catch (TimeoutException)
                 {
                     count = 0;
                 }
             }
-            this.Status = received.ToArray();
-            return this.Status;
+            this.Received = received.ToArray();
+            return this.Received;
         }
 
-        public void Hash(byte[] data, int offset, int count)
+        public void Write(byte[] data, int offset, int count)
         {
-            this.Hooked.Write(data, offset, count);
+            this.Port.Write(data, offset, count);
         }
 
         /// <summary>
         /// Reads responses until count final ACKs have come; on a NAK sets message to the
         /// responses and returns false.
         /// </summary>
-        public bool Buffer(ref string message, int count)
+        public bool WaitForAcks(ref string message, int count)
         {
             string responses = string.Empty;
             while ((responses.Length - responses.Replace(Sticky.Mapping, string.Empty).Length) / Sticky.Mapping.Length < count)
             {
-                responses += Encoding.ASCII.GetString(this.Begin());
+                responses += Encoding.ASCII.GetString(this.Receive());
                 if (responses.Contains("value=\"NAK\""))
                 {
                     message = responses;
