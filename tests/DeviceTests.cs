@@ -43,7 +43,7 @@ namespace LorviTro.Tests
             {
                 blocks += (uint)(int)chunks[i + 1];
             }
-            writer.Write(MainForm.SparseMagic);
+            writer.Write(SparseImageHeader.Magic);
             writer.Write(major);
             writer.Write((ushort)0);
             writer.Write((ushort)28);
@@ -177,13 +177,13 @@ namespace LorviTro.Tests
             using (DeviceStandIn device = new DeviceStandIn())
             {
                 DeviceConnection connection = new DeviceConnection(device.Port);
-                MuiAsync source = new MuiAsync(device.Port, FileOf(content));
+                ImageFile source = new ImageFile(device.Port, FileOf(content));
                 connection.Device.SendCommand(string.Format(HttpResolve.NameFile, 512, 1, 3, 0, "range"), false);
-                source.Read(connection.Device.Port, 256, 512);
+                source.SendToPort(connection.Device.Port, 256, 512);
                 string message = null;
                 Assert.True(connection.Device.WaitForAcks(ref message, 1));
                 connection.Device.Port.Close();
-                source.Moniker();
+                source.Close();
                 Assert.Equal(content.Skip(256).Take(512), device.Bytes().Skip(3 * 512));
             }
         }

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace LorviTro.code.mtkFlashTool
 {
-    /// <summary>The device connection that the jobs hand to MuiAsync.</summary>
+    /// <summary>The device connection that the jobs hand to ImageFile.</summary>
     public class DeviceConnection
     {
         public SerialDevice Device;

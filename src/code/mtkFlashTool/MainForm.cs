@@ -19,7 +19,6 @@ namespace LorviTro.code.mtkFlashTool
         public const string SectorSize = "512";
         public const string Partition = "0";
         public const string UsbHub = "UsbHub";
-        public const uint SparseMagic = 3978755898u;
 
         public MainForm()
         {
@@ -78,23 +77,23 @@ namespace LorviTro.code.mtkFlashTool
         {
             this.Run(port, connection =>
             {
-                MuiAsync image = new MuiAsync(port, file);
+                ImageFile image = new ImageFile(port, file);
                 try
                 {
                     int read = 0;
                     string label = Path.GetFileNameWithoutExtension(file);
-                    if (BitConverter.ToUInt32(image.Path(0, 4, ref read), 0) == SparseMagic)
+                    if (BitConverter.ToUInt32(image.ReadBlock(0, 4, ref read), 0) == SparseImageHeader.Magic)
                     {
-                        image.Hash(connection, start, count, "0", "0", SectorSize, Partition, label);
+                        image.WriteSparse(connection, start, count, "0", "0", SectorSize, Partition, label);
                     }
                     else
                     {
-                        image.Callback(connection, start, "0", "0", "0", "0", SectorSize, Partition, label, true, 1);
+                        image.WriteSectors(connection, start, "0", "0", "0", "0", SectorSize, Partition, label, true, 1);
                     }
                 }
                 finally
                 {
-                    image.Moniker();
+                    image.Close();
                 }
             });
         }
@@ -104,14 +103,14 @@ namespace LorviTro.code.mtkFlashTool
         {
             this.Run(port, connection =>
             {
-                MuiAsync target = new MuiAsync(port, file, true);
+                ImageFile target = new ImageFile(port, file, true);
                 try
                 {
-                    target.Link(connection, start, count, "0", "0", Path.GetFileNameWithoutExtension(file), "0", SectorSize, Partition, Path.GetFileName(file), false, null);
+                    target.ReadSectors(connection, start, count, "0", "0", Path.GetFileNameWithoutExtension(file), "0", SectorSize, Partition, Path.GetFileName(file), false, null);
                 }
                 finally
                 {
-                    target.Moniker();
+                    target.Close();
                 }
             });
         }

@@ -1,6 +1,6 @@
 namespace LorviTro.code.mtkFlashTool
 {
-    /// <summary>Element type of MuiAsync.Flags, a list that nothing fills or reads.</summary>
+    /// <summary>Element type of ImageFile.Flags, a list that nothing fills or reads.</summary>
     public class ServicePaddingCalendar
     {
     }

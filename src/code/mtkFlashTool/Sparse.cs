@@ -7,6 +7,8 @@ namespace LorviTro.code.mtkFlashTool
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct SparseImageHeader
     {
+        public const uint Magic = 3978755898u;
+
         public uint uMagic;
         public ushort uMajorVersion;
         public ushort uMinorVersion;

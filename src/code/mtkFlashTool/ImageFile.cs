@@ -4,44 +4,44 @@ using LorviTro.code.module;
 
 namespace LorviTro.code.mtkFlashTool
 {
-	public class MuiAsync
+	public class ImageFile
 	{
-		public FileStream Group;
+		public FileStream Stream;
 
-		public string Trust;
+		public string FilePath;
 
-		public string Directory;
+		public string Device;
 
-		public long Ull;
+		public long Length;
 
 		public System.Collections.Generic.List<ServicePaddingCalendar> Flags = new System.Collections.Generic.List<ServicePaddingCalendar>();
 
-		public MuiAsync(string device, string filePath)
+		public ImageFile(string device, string filePath)
 		{
-			this.Directory = device;
-			this.Trust = filePath;
-			ItemImplPrinter.Get(this.Directory, new float?(0f), HandleMsgCollection.StartupLevel + filePath, ConverterElementMui.Member, false);
-			this.Send(filePath, false);
+			this.Device = device;
+			this.FilePath = filePath;
+			ItemImplPrinter.Get(this.Device, 0f, HandleMsgCollection.StartupLevel + filePath, ConverterElementMui.Member, false);
+			this.Open(filePath, false);
 		}
 
-		public MuiAsync(string device, string filePath, bool writable)
+		public ImageFile(string device, string filePath, bool writable)
 		{
-			this.Directory = device;
-			this.Trust = filePath;
-			ItemImplPrinter.Get(this.Directory, new float?(0f), HandleMsgCollection.StartupLevel + filePath, ConverterElementMui.Member, false);
-			// Makes sure the folder and file exist before Send opens the file for writing.
-			this.Last(filePath);
-			this.Send(filePath, writable);
+			this.Device = device;
+			this.FilePath = filePath;
+			ItemImplPrinter.Get(this.Device, 0f, HandleMsgCollection.StartupLevel + filePath, ConverterElementMui.Member, false);
+			// Makes sure the folder and file exist before Open opens the file for writing.
+			this.EnsureFile(filePath);
+			this.Open(filePath, writable);
 		}
 
-		public bool Last(string filePath)
+		public bool EnsureFile(string filePath)
 		{
 			bool result = false;
 			try
 			{
-				if (!global::System.IO.Directory.Exists(global::System.IO.Path.GetDirectoryName(filePath)))
+				if (!Directory.Exists(Path.GetDirectoryName(filePath)))
 				{
-					global::System.IO.Directory.CreateDirectory(global::System.IO.Path.GetDirectoryName(filePath));
+					Directory.CreateDirectory(Path.GetDirectoryName(filePath));
 				}
 				if (!File.Exists(filePath))
 				{
@@ -51,77 +51,74 @@ namespace LorviTro.code.mtkFlashTool
 			}
 			catch (Exception ex)
 			{
-				result = false;
 				throw new Exception(ex.Message);
 			}
 			return result;
 		}
 
-		public bool Send(string filePath, bool writable)
+		public bool Open(string filePath, bool writable)
 		{
-			this.Trust = filePath;
+			this.FilePath = filePath;
 			bool result = false;
 			// Physical sources are sized through ViewCollection, but the FileInfo below then
-			// overwrites Ull, so the file must exist either way.
+			// overwrites Length, so the file must exist either way.
 			if (ViewCollection.Physical && filePath.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) < 0)
 			{
-				this.Ull = ViewCollection.Directory(filePath);
-				Properties.Log.Combo(this.Directory, string.Format(SspiSplit.Compression, filePath), true);
+				this.Length = ViewCollection.Directory(filePath);
+				Properties.Log.Combo(this.Device, string.Format(SspiSplit.Compression, filePath), true);
 			}
 			try
 			{
-				FileInfo fileInfo = new FileInfo(filePath);
-				this.Ull = fileInfo.Length;
+				this.Length = new FileInfo(filePath).Length;
 				if (writable)
 				{
-					this.Group = File.OpenWrite(filePath);
+					this.Stream = File.OpenWrite(filePath);
 				}
 				else
 				{
-					this.Group = File.OpenRead(filePath);
+					this.Stream = File.OpenRead(filePath);
 				}
 				result = true;
 			}
 			catch (Exception ex)
 			{
-				result = false;
 				throw new Exception(ex.Message);
 			}
 			return result;
 		}
 
-		public int Read(global::System.IO.Ports.SerialPort port, int offset, int size)
+		public int SendToPort(global::System.IO.Ports.SerialPort port, int offset, int size)
 		{
 			if (!port.IsOpen)
 			{
 				return 0;
 			}
 			int result = 0;
-			byte[] buffer = this.Path((long)offset, size, ref result);
+			byte[] buffer = this.ReadBlock(offset, size, ref result);
 			port.Write(buffer, 0, size);
 			return result;
 		}
 
-		public void Link(DeviceConnection connection, string name, string count, string seed, string component, string selector, string offset, string flow, string disp, string target, bool source, int? option)
+		public void ReadSectors(DeviceConnection connection, string startSector, string count, string seed, string component, string label, string fileOffset, string sectorSize, string partition, string fileName, bool source, int? option)
 		{
 			long total;
 			// A count of zero is treated as unlimited.
 			if ((total = Convert.ToInt64(count)) == 0L)
 			{
-				total = 2147483647L;
+				total = int.MaxValue;
 			}
 			Convert.ToInt64(component);
-			long startOffset = Convert.ToInt64(offset);
-			long flowValue = Convert.ToInt64(flow);
-			long dispValue = Convert.ToInt64(disp);
+			long startOffset = Convert.ToInt64(fileOffset);
+			long blockSize = Convert.ToInt64(sectorSize);
+			long partitionValue = Convert.ToInt64(partition);
 			string text = string.Format(ComparerBinary.Startf, new object[]
 			{
-				flowValue,
+				blockSize,
 				total,
-				name,
-				dispValue,
-				selector,
-				target
+				startSector,
+				partitionValue,
+				label,
+				fileName
 			});
 			connection.Device.SendCommand(text, false);
 			bool waitingForHeader = true;
@@ -144,7 +141,6 @@ namespace LorviTro.code.mtkFlashTool
 						stringBuilder.Append(Convert.ToChar(received[i]).ToString());
 					}
 					text = stringBuilder.ToString();
-					portName = connection.Device.Port.PortName;
 					Properties.Log.Combo(portName, ExpressionModeInstantiation.EventValue + text, true);
 					if (text.IndexOf(Properties.UnknownElements.ValueName) >= 0)
 					{
@@ -160,14 +156,13 @@ namespace LorviTro.code.mtkFlashTool
 						{
 							throw new Exception(ListString.ControlSet);
 						}
-						portName = connection.Device.Port.PortName;
 						Properties.Log.Combo(portName, Properties.Cookie.Visual + hoverIndex + TimesUserButtons.TextCaller + dataIndex, true);
 						waitingForHeader = false;
 						hasData = true;
 						// Whatever follows the header in the same read is already file data and is
 						// kept.
 						data = new byte[length - 7 - dataIndex];
-						global::System.Array.Copy(received, dataIndex + 7, data, 0, length - dataIndex - 7);
+						Array.Copy(received, dataIndex + 7, data, 0, length - dataIndex - 7);
 						length = length - dataIndex - 7;
 					}
 				}
@@ -183,14 +178,13 @@ namespace LorviTro.code.mtkFlashTool
 				{
 					int tailLength = Math.Min(240, Math.Min(length, data.Length));
 					byte[] tail = new byte[tailLength];
-					global::System.Array.Copy(data, length - tailLength, tail, 0, tailLength);
+					Array.Copy(data, length - tailLength, tail, 0, tailLength);
 					System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
 					for (int j = 0; j < tailLength; j++)
 					{
 						stringBuilder.Append(Convert.ToChar(tail[j]).ToString());
 					}
 					text = stringBuilder.ToString();
-					portName = connection.Device.Port.PortName;
 					Properties.Log.Combo(portName, Context.Two + text, true);
 					if (text.IndexOf(Sticky.Mapping) >= 0)
 					{
@@ -204,28 +198,26 @@ namespace LorviTro.code.mtkFlashTool
 						// drops the marker and anything after it.
 						dataLength = dataLength - (tailLength - endIndex);
 						length = dataLength;
-						portName = connection.Device.Port.PortName;
 						Properties.Log.Combo(portName, RegistryInternal.Rid + endIndex, true);
 						byte[] trimmed = new byte[dataLength];
-						global::System.Array.Copy(data, 0, trimmed, 0, length);
+						Array.Copy(data, 0, trimmed, 0, length);
 						data = trimmed;
 					}
 				}
-				portName = connection.Device.Port.PortName;
 				text = string.Format(Properties.Wait.UsageRows, length, position);
 				Properties.Log.Combo(portName, text, true);
 				if (dataLength > 0 && hasData)
 				{
-					if (!ViewCollection.Physical || this.Trust.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) >= 0)
+					if (!ViewCollection.Physical || this.FilePath.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) >= 0)
 					{
 						try
 						{
-							long fileLength = this.Group.Length;
+							long fileLength = this.Stream.Length;
 							Properties.Log.Get(BasicCtrl.PolicyEntry + fileLength, false);
 							// Each chunk is written at its own running position, so data always
 							// lands in the order it was received.
-							this.Group.Seek(position, SeekOrigin.Begin);
-							this.Group.Write(data, 0, data.Length);
+							this.Stream.Seek(position, SeekOrigin.Begin);
+							this.Stream.Write(data, 0, data.Length);
 						}
 						catch (IOException ex)
 						{
@@ -235,26 +227,26 @@ namespace LorviTro.code.mtkFlashTool
 					}
 					// The position advances even when the write was skipped, so later data keeps
 					// its offset.
-					position += (long)length;
+					position += length;
 				}
 			}
 			while (!finished);
 		}
 
-		public void Callback(DeviceConnection connection, string label, string count, string type, string startSector, string byteOffset, string sectorSize, string extra, string partition, bool confirm, int? confirmCount)
+		public void WriteSectors(DeviceConnection connection, string startSector, string count, string type, string fileSector, string byteOffset, string sectorSize, string partition, string label, bool confirm, int? confirmCount)
 		{
 			long total;
 			if ((total = Convert.ToInt64(count)) == 0L)
 			{
-				total = 2147483647L;
+				total = int.MaxValue;
 			}
-			long start = Convert.ToInt64(startSector);
+			long start = Convert.ToInt64(fileSector);
 			long offset = Convert.ToInt64(byteOffset);
 			long blockSize = Convert.ToInt64(sectorSize);
-			long extraValue = Convert.ToInt64(extra);
+			long partitionValue = Convert.ToInt64(partition);
 			// The end sector is the source length rounded up to whole sectors, so a partial last
 			// sector is still sent. Example: 5000 bytes with 512-byte sectors gives 10.
-			long end = (this.Right() + blockSize - 1L) / blockSize;
+			long end = (this.GetLength() + blockSize - 1L) / blockSize;
 			// The range is capped at total sectors, or at the end of the file when that comes
 			// first. A count of zero earlier means no limit.
 			if (end - start <= total)
@@ -269,18 +261,18 @@ namespace LorviTro.code.mtkFlashTool
 			{
 				blockSize,
 				total,
-				label,
-				extraValue,
-				partition
+				startSector,
+				partitionValue,
+				label
 			});
 			connection.Device.SendCommand(text, false);
 			long current = start;
 			while (current < end)
 			{
 				long blocks;
-				if (end - current >= (long)connection.Device.SectorsPerWrite)
+				if (end - current >= connection.Device.SectorsPerWrite)
 				{
-					blocks = (long)connection.Device.SectorsPerWrite;
+					blocks = connection.Device.SectorsPerWrite;
 				}
 				else
 				{
@@ -292,9 +284,9 @@ namespace LorviTro.code.mtkFlashTool
 				// and the loop stops.
 				int size = (int)(blockSize * blocks);
 				int readLength = 0;
-				byte[] data = this.Path(position, size, ref readLength);
+				byte[] data = this.ReadBlock(position, size, ref readLength);
 				connection.Device.Write(data, 0, data.Length);
-				current += (long)connection.Device.SectorsPerWrite;
+				current += connection.Device.SectorsPerWrite;
 			}
 			if (confirm)
 			{
@@ -306,15 +298,15 @@ namespace LorviTro.code.mtkFlashTool
 			}
 		}
 
-		public void Hash(DeviceConnection connection, string startSector, string maxSectors, string type, string flags, string sectorSize, string extra, string partition)
+		public void WriteSparse(DeviceConnection connection, string startSector, string maxSectors, string type, string flags, string sectorSize, string partition, string label)
 		{
 			string text = ParallelPosition.Xml;
-			long sector = (long)Convert.ToInt32(startSector);
+			long sector = Convert.ToInt32(startSector);
 			int maxCount = Convert.ToInt32(maxSectors);
 			int flagValue = Convert.ToInt32(flags);
 			long fileOffset = 0L;
 			int blockSize = Convert.ToInt32(sectorSize);
-			Convert.ToInt32(extra);
+			Convert.ToInt32(partition);
 			SparseImageHeader sparseImageHeader = default(SparseImageHeader);
 			if (flagValue != 0)
 			{
@@ -331,11 +323,11 @@ namespace LorviTro.code.mtkFlashTool
 			// rather than misread.
 			int headerSize = global::System.Runtime.InteropServices.Marshal.SizeOf<SparseImageHeader>(sparseImageHeader);
 			int readLength = 0;
-			sparseImageHeader = (SparseImageHeader)RenamedData.Executable(this.Path(fileOffset, headerSize, ref readLength), typeof(SparseImageHeader));
-			fileOffset += (long)((ulong)sparseImageHeader.uFileHeaderSize);
+			sparseImageHeader = (SparseImageHeader)RenamedData.Executable(this.ReadBlock(fileOffset, headerSize, ref readLength), typeof(SparseImageHeader));
+			fileOffset += sparseImageHeader.uFileHeaderSize;
 			// Header checks only record a message in text; one throw after all checks reports the
 			// last failing condition, so every problem is logged before the method gives up.
-			if (sparseImageHeader.uMagic != 3978755898u)
+			if (sparseImageHeader.uMagic != SparseImageHeader.Magic)
 			{
 				text = ConnectType.MatchByte;
 				Properties.Log.Combo(connection.Device.Port.PortName, string.Format(ElementLongItem.PolicyBuffer, sparseImageHeader.uMagic.ToString()), true);
@@ -345,7 +337,7 @@ namespace LorviTro.code.mtkFlashTool
 				text = Properties.StateWebMode.QueryRange;
 				Properties.Log.Combo(connection.Device.Port.PortName, string.Format(Renderer.ChainLog, sparseImageHeader.uMajorVersion.ToString()), true);
 			}
-			if (blockSize != 0 && (long)((ulong)sparseImageHeader.uBlockSize) % (long)blockSize != 0L)
+			if (blockSize != 0 && sparseImageHeader.uBlockSize % blockSize != 0L)
 			{
 				text = ConnectType.MatchByte;
 				Properties.Log.Combo(connection.Device.Port.PortName, string.Format(ElementLongItem.PolicyBuffer, sparseImageHeader.uBlockSize.ToString()), true);
@@ -353,10 +345,10 @@ namespace LorviTro.code.mtkFlashTool
 			// Compares the unpacked image size in device sectors with maxCount; a maxCount of zero
 			// disables the limit. Example: 4096-byte blocks, 1000 blocks and 512-byte sectors give
 			// 8000 sectors.
-			if (blockSize != 0 && maxCount != 0 && (long)((ulong)sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks) / (long)blockSize > (long)maxCount)
+			if (blockSize != 0 && maxCount != 0 && (long)((ulong)sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks) / blockSize > maxCount)
 			{
 				text = BindingStatementFilter.SpiColor;
-				Properties.Log.Combo(connection.Device.Port.PortName, string.Format(Properties.MessageObject.Border, ((long)((ulong)sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks) / (long)blockSize).ToString(), maxCount.ToString()), true);
+				Properties.Log.Combo(connection.Device.Port.PortName, string.Format(Properties.MessageObject.Border, ((long)((ulong)sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks) / blockSize).ToString(), maxCount.ToString()), true);
 			}
 			if (!string.IsNullOrEmpty(text))
 			{
@@ -367,22 +359,22 @@ namespace LorviTro.code.mtkFlashTool
 			{
 				SparseChunkHeader sparseChunkHeader = default(SparseChunkHeader);
 				int chunkHeaderSize = global::System.Runtime.InteropServices.Marshal.SizeOf<SparseChunkHeader>(sparseChunkHeader);
-				byte[] headerData = this.Path(fileOffset, chunkHeaderSize, ref readLength);
+				byte[] headerData = this.ReadBlock(fileOffset, chunkHeaderSize, ref readLength);
 				sparseChunkHeader = (SparseChunkHeader)RenamedData.Executable(headerData, typeof(SparseChunkHeader));
 				// The chunk header struct is read, but the offset advances by uChunkHeaderSize
 				// from the image header, so any extra bytes in a larger chunk header are skipped.
-				fileOffset += (long)((ulong)sparseImageHeader.uChunkHeaderSize);
+				fileOffset += sparseImageHeader.uChunkHeaderSize;
 				ulong chunkBytes = (ulong)sparseImageHeader.uBlockSize * sparseChunkHeader.uChunkSize;
 				long chunkLength = (long)chunkBytes;
 				// Example: uBlockSize 4096, uChunkSize 3 and sectorSize 512 give 12288 bytes,
 				// which is 24 sectors. A blockSize of zero reaches the throw above before this
 				// division runs.
-				long chunkSectors = (long)chunkBytes / (long)blockSize;
+				long chunkSectors = (long)chunkBytes / blockSize;
 				if (sparseChunkHeader.uChunkType == 51905)
 				{
 					// A raw chunk must hold exactly its header plus its data; any other size
 					// throws, because the data offset that follows would be wrong.
-					if ((long)((ulong)sparseChunkHeader.uTotalSize) != (long)((ulong)sparseImageHeader.uChunkHeaderSize) + chunkLength)
+					if (sparseChunkHeader.uTotalSize != sparseImageHeader.uChunkHeaderSize + chunkLength)
 					{
 						Properties.Log.Combo(connection.Device.Port.PortName, ConnectType.MatchByte, true);
 						Properties.Log.Combo(connection.Device.Port.PortName, BorderCallback.CreateStack + sparseChunkHeader.uTotalSize + Label.MaxHandle + sparseImageHeader.uChunkHeaderSize + ExpressionSchemaSettings.Allowed + chunkLength, true);
@@ -415,13 +407,13 @@ namespace LorviTro.code.mtkFlashTool
 							confirm = true;
 						}
 					}
-					// Callback takes the file position as a sector index plus a byte remainder. It
+					// WriteSectors takes the file position as a sector index plus a byte remainder. It
 					// rebuilds the position as remainder + sectorSize * index, which equals
 					// fileOffset.
-					this.Callback(connection, sector.ToString(), chunkSectors.ToString(), type, (fileOffset / (long)blockSize).ToString(), (fileOffset % (long)blockSize).ToString(), sectorSize, extra, partition, confirm, new int?(confirmCount));
+					this.WriteSectors(connection, sector.ToString(), chunkSectors.ToString(), type, (fileOffset / blockSize).ToString(), (fileOffset % blockSize).ToString(), sectorSize, partition, label, confirm, confirmCount);
 					// Skips the raw data just streamed so that fileOffset points at the next chunk
 					// header.
-					fileOffset += (long)blockSize * chunkSectors;
+					fileOffset += blockSize * chunkSectors;
 					sector += chunkSectors;
 				}
 				else if (sparseChunkHeader.uChunkType == 51907)
@@ -453,7 +445,7 @@ namespace LorviTro.code.mtkFlashTool
 				{
 					// A fill chunk carries a single 4-byte value after its header, so its total
 					// size must be exactly header + 4.
-					if ((long)((ulong)sparseChunkHeader.uTotalSize) != (long)(sparseImageHeader.uChunkHeaderSize + 4U))
+					if (sparseChunkHeader.uTotalSize != sparseImageHeader.uChunkHeaderSize + 4U)
 					{
 						Properties.Log.Combo(connection.Device.Port.PortName, ConnectType.MatchByte, true);
 						throw new Exception(ConnectType.MatchByte);
@@ -485,9 +477,9 @@ namespace LorviTro.code.mtkFlashTool
 					long fillTotal = chunkSectors;
 					// Here fileOffset points at the 4-byte fill value, and each streamed block
 					// re-reads that value from the same position.
-					long fillStart = fileOffset / (long)blockSize;
-					long fillBlockSize = (long)blockSize;
-					long extraValue = Convert.ToInt64(extra);
+					long fillStart = fileOffset / blockSize;
+					long fillBlockSize = blockSize;
+					long partitionValue = Convert.ToInt64(partition);
 					// The filled sectors exist only on the device, so the whole chunk is sent even
 					// where it runs past the end of the file.
 					long fillEnd = fillStart + fillTotal;
@@ -496,17 +488,17 @@ namespace LorviTro.code.mtkFlashTool
 						fillBlockSize,
 						fillTotal,
 						sector.ToString(),
-						extraValue,
-						partition
+						partitionValue,
+						label
 					});
 					connection.Device.SendCommand(text, false);
 					long current = fillStart;
 					while (current < fillEnd)
 					{
 						long blocks;
-						if (fillEnd - current >= (long)connection.Device.SectorsPerWrite)
+						if (fillEnd - current >= connection.Device.SectorsPerWrite)
 						{
-							blocks = (long)connection.Device.SectorsPerWrite;
+							blocks = connection.Device.SectorsPerWrite;
 						}
 						else
 						{
@@ -516,30 +508,30 @@ namespace LorviTro.code.mtkFlashTool
 						int size = (int)(fillBlockSize * blocks);
 						float progress = 0f;
 						byte[] fillData;
-						if (ViewCollection.Physical && this.Trust.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) < 0)
+						if (ViewCollection.Physical && this.FilePath.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) < 0)
 						{
-							fillData = ViewCollection.Find(this.Trust, position, size, ref progress);
+							fillData = ViewCollection.Find(this.FilePath, position, size, ref progress);
 						}
 						else
 						{
-							long fileLength = this.Group.Length;
+							long fileLength = this.Stream.Length;
 							fillData = new byte[size];
 							byte[] pattern = new byte[4];
-							this.Group.Seek(position, SeekOrigin.Begin);
+							this.Stream.Seek(position, SeekOrigin.Begin);
 							// The 4-byte value is tiled size / 4 times. If fewer than 4 bytes come
 							// back, the copies pack together and leave the tail of fillData zero.
-							int patternLength = this.Group.Read(pattern, 0, 4);
+							int patternLength = this.Stream.Read(pattern, 0, 4);
 							int copied = 0;
 							for (int repeat = 1; repeat <= size / 4; repeat++)
 							{
-								global::System.Array.ConstrainedCopy(pattern, 0, fillData, copied, patternLength);
+								Array.ConstrainedCopy(pattern, 0, fillData, copied, patternLength);
 								copied += patternLength;
 							}
-							progress = (float)position / (float)fileLength;
+							progress = (float)position / fileLength;
 						}
-						ItemImplPrinter.Get(this.Directory, new float?(progress), null, ConverterElementMui.Member, false);
+						ItemImplPrinter.Get(this.Device, progress, null, ConverterElementMui.Member, false);
 						connection.Device.Write(fillData, 0, fillData.Length);
-						current += (long)connection.Device.SectorsPerWrite;
+						current += connection.Device.SectorsPerWrite;
 					}
 					if (confirm)
 					{
@@ -559,53 +551,50 @@ namespace LorviTro.code.mtkFlashTool
 					// An unknown chunk type, such as a CRC chunk, is logged and skipped, and
 					// fileOffset is moved past its body.
 					Properties.Log.Combo(connection.Device.Port.PortName, string.Format(Renderer.ChainLog, sparseChunkHeader.uChunkType.ToString()), true);
-					fileOffset += (long)((ulong)sparseChunkHeader.uTotalSize) - (long)((ulong)sparseImageHeader.uChunkHeaderSize);
+					fileOffset += (long)sparseChunkHeader.uTotalSize - sparseImageHeader.uChunkHeaderSize;
 				}
 			}
 		}
 
-		public byte[] Path(long offset, int size, ref int readLength)
+		public byte[] ReadBlock(long offset, int size, ref int readLength)
 		{
 			float progress = 0f;
-			if (ViewCollection.Physical && this.Trust.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) < 0)
+			if (ViewCollection.Physical && this.FilePath.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) < 0)
 			{
-				byte[] array = ViewCollection.Find(this.Trust, offset, size, ref progress);
+				byte[] array = ViewCollection.Find(this.FilePath, offset, size, ref progress);
 				readLength = array.Length;
-				ItemImplPrinter.Get(this.Directory, new float?(progress), null, ConverterElementMui.Member, false);
+				ItemImplPrinter.Get(this.Device, progress, null, ConverterElementMui.Member, false);
 				return array;
 			}
-			long length = this.Group.Length;
+			long length = this.Stream.Length;
 			byte[] buffer = new byte[size];
 			// The read is positional. A short read near the end of the file leaves the rest of the
 			// buffer zero and reports the real count in readLength.
-			this.Group.Seek(offset, SeekOrigin.Begin);
-			readLength = this.Group.Read(buffer, 0, size);
+			this.Stream.Seek(offset, SeekOrigin.Begin);
+			readLength = this.Stream.Read(buffer, 0, size);
 			// Progress is the start offset divided by file length, so it reads slightly below the
 			// true value for each block.
-			progress = (float)offset / (float)length;
-			ItemImplPrinter.Get(this.Directory, new float?(progress), null, ConverterElementMui.Member, false);
+			progress = (float)offset / length;
+			ItemImplPrinter.Get(this.Device, progress, null, ConverterElementMui.Member, false);
 			return buffer;
 		}
 
-		public long Right()
+		public long GetLength()
 		{
-			MuiAsync muiAsync = this;
 			// A stored length of zero means unknown, so the length is taken from the file on disk.
-			if (this.Ull == 0L)
+			if (this.Length == 0L)
 			{
-				FileInfo fileInfo = new FileInfo(muiAsync.Trust);
-				return fileInfo.Length;
+				return new FileInfo(this.FilePath).Length;
 			}
-			return muiAsync.Ull;
+			return this.Length;
 		}
 
-		public void Moniker()
+		public void Close()
 		{
-			if (this.Group != null)
+			if (this.Stream != null)
 			{
-				MuiAsync muiAsync = this;
-				muiAsync.Group.Close();
-				muiAsync.Group.Dispose();
+				this.Stream.Close();
+				this.Stream.Dispose();
 			}
 		}
 	}
