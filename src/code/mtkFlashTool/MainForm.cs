@@ -147,7 +147,7 @@ namespace LorviTro.code.mtkFlashTool
             string hub = DataAccess.Resolve(UsbHub);
             this.SetStatusText("USB " + hub);
             UsbNodeInformation[] node = USB.GetUsbNodeInformation(hub);
-            List<Invoke> ports = node == null ? null : mtkFlashTool.Invoke.Set(hub, node[0].NumberOfPorts);
+            List<UsbPort> ports = node == null ? null : UsbPort.Scan(hub, node[0].NumberOfPorts);
             this.Hubs.Nodes.Clear();
             if (ports == null)
             {
@@ -158,14 +158,14 @@ namespace LorviTro.code.mtkFlashTool
             this.Hubs.ExpandAll();
         }
 
-        private void Fill(TreeNodeCollection nodes, List<Invoke> ports)
+        private void Fill(TreeNodeCollection nodes, List<UsbPort> ports)
         {
-            foreach (Invoke port in ports)
+            foreach (UsbPort port in ports)
             {
-                TreeNode node = nodes.Add(port.Browser);
-                if (port.Category != null)
+                TreeNode node = nodes.Add(port.Text);
+                if (port.Children != null)
                 {
-                    this.Fill(node.Nodes, port.Category);
+                    this.Fill(node.Nodes, port.Children);
                 }
             }
         }
