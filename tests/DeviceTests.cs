@@ -25,11 +25,11 @@ namespace LorviTro.Tests
             return file;
         }
 
-        private static ItemImplPrinter Row(string port)
+        private static DeviceStatus Row(string port)
         {
-            lock (ItemImplPrinter.Devices)
+            lock (DeviceStatus.Devices)
             {
-                return ItemImplPrinter.Devices[port];
+                return DeviceStatus.Devices[port];
             }
         }
 

@@ -32,7 +32,7 @@ namespace LorviTro.Tests
         [Fact]
         public void StartOpensTheMainWindow()
         {
-            DataAccess.Flow(ActionData.Week, "COM1");
+            DataAccess.Save(ActionData.Week, "COM1");
             string[] rows = null;
             WhenShown<MainForm>(window =>
             {
@@ -46,7 +46,7 @@ namespace LorviTro.Tests
         [Fact]
         public void ComPortsAreSavedSortedAndReloadedIntoTheFirstBoxes()
         {
-            DataAccess.Flow(ActionData.Week, string.Empty);
+            DataAccess.Save(ActionData.Week, string.Empty);
             MainForm window = new MainForm();
             WhenShown<ComPortConfig>(dialog =>
             {
@@ -55,7 +55,7 @@ namespace LorviTro.Tests
                 dialog.btnSave.PerformClick();
             });
             window.OpenPorts(null, EventArgs.Empty);
-            Assert.Equal("COM3,COM9", DataAccess.Resolve(ActionData.Week));
+            Assert.Equal("COM3,COM9", DataAccess.Read(ActionData.Week));
             Assert.Equal(new[] { "COM3", "COM9" }, window.Devices.Items.Cast<ListViewItem>().Select(row => row.Text));
 
             string[] boxes = null;

@@ -11,16 +11,16 @@ namespace LorviTro.Properties
     {
         public static readonly string File = Path.ChangeExtension(typeof(Log).Assembly.Location, ".log");
 
-        public static void Get(string message, bool detail)
+        public static void Write(string message, bool detail)
         {
-            Combo(null, message, detail);
+            Write(null, message, detail);
         }
 
         /// <summary>
         /// Logs message for device; detail marks the protocol's step-by-step lines apart from the
         /// program's own messages.
         /// </summary>
-        public static void Combo(string device, string message, bool detail)
+        public static void Write(string device, string message, bool detail)
         {
             string line = string.Format("{0:yyyy-MM-dd HH:mm:ss.fff} {1} {2}: {3}{4}", DateTime.Now, detail ? "detail" : "info", device ?? "-", message, Environment.NewLine);
             lock (File)

@@ -23,7 +23,7 @@ namespace LorviTro.code.module
         {
             this.MainForm = (MainForm)this.Owner;
             
-            string[] arrPorts = DataAccess.Resolve(ActionData.Week).Split(new char[] { ',' });
+            string[] arrPorts = DataAccess.Read(ActionData.Week).Split(new char[] { ',' });
             int idx = 0;
             foreach (Control control in this.groupPorts.Controls)
             {
@@ -65,7 +65,7 @@ namespace LorviTro.code.module
             }
             arrPorts.Sort();
             string strPorts = string.Join(WebFiltersAsync.FlagsGet, arrPorts.ToArray());
-            DataAccess.Flow(ActionData.Week, strPorts);
+            DataAccess.Save(ActionData.Week, strPorts);
             this.Close();
         }
 

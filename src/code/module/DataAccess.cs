@@ -10,13 +10,13 @@ namespace LorviTro.code.module
         public static readonly string SettingsFile = typeof(DataAccess).Assembly.Location + ".config";
 
         /// <summary>The value saved under key, or the empty string when there is none.</summary>
-        public static string Resolve(string key)
+        public static string Read(string key)
         {
             KeyValueConfigurationElement setting = Open().AppSettings.Settings[key];
             return setting == null ? string.Empty : setting.Value;
         }
 
-        public static void Flow(string key, string value)
+        public static void Save(string key, string value)
         {
             Configuration configuration = Open();
             configuration.AppSettings.Settings.Remove(key);

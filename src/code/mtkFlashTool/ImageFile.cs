@@ -20,7 +20,7 @@ namespace LorviTro.code.mtkFlashTool
 		{
 			this.Device = device;
 			this.FilePath = filePath;
-			ItemImplPrinter.Get(this.Device, 0f, HandleMsgCollection.StartupLevel + filePath, ConverterElementMui.Member, false);
+			DeviceStatus.Update(this.Device, 0f, HandleMsgCollection.StartupLevel + filePath, ConverterElementMui.Member, false);
 			this.Open(filePath, false);
 		}
 
@@ -28,7 +28,7 @@ namespace LorviTro.code.mtkFlashTool
 		{
 			this.Device = device;
 			this.FilePath = filePath;
-			ItemImplPrinter.Get(this.Device, 0f, HandleMsgCollection.StartupLevel + filePath, ConverterElementMui.Member, false);
+			DeviceStatus.Update(this.Device, 0f, HandleMsgCollection.StartupLevel + filePath, ConverterElementMui.Member, false);
 			// Makes sure the folder and file exist before Open opens the file for writing.
 			this.EnsureFile(filePath);
 			this.Open(filePath, writable);
@@ -60,12 +60,12 @@ namespace LorviTro.code.mtkFlashTool
 		{
 			this.FilePath = filePath;
 			bool result = false;
-			// Physical sources are sized through ViewCollection, but the FileInfo below then
+			// Physical sources are sized through PhysicalSource, but the FileInfo below then
 			// overwrites Length, so the file must exist either way.
-			if (ViewCollection.Physical && filePath.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) < 0)
+			if (PhysicalSource.Physical && filePath.ToLower().IndexOf(DataAccess.Read(MetricsZeroException.SupportedStream)) < 0)
 			{
-				this.Length = ViewCollection.Directory(filePath);
-				Properties.Log.Combo(this.Device, string.Format(SspiSplit.Compression, filePath), true);
+				this.Length = PhysicalSource.Length(filePath);
+				Properties.Log.Write(this.Device, string.Format(SspiSplit.Compression, filePath), true);
 			}
 			try
 			{
@@ -132,7 +132,7 @@ namespace LorviTro.code.mtkFlashTool
 				int length = connection.Device.Received.Length;
 				string portName = connection.Device.Port.PortName;
 				text = string.Format(AttributeInsertstructSecurity.DataCollection, length, position);
-				Properties.Log.Combo(portName, text, true);
+				Properties.Log.Write(portName, text, true);
 				if (waitingForHeader)
 				{
 					System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
@@ -141,7 +141,7 @@ namespace LorviTro.code.mtkFlashTool
 						stringBuilder.Append(Convert.ToChar(received[i]).ToString());
 					}
 					text = stringBuilder.ToString();
-					Properties.Log.Combo(portName, ExpressionModeInstantiation.EventValue + text, true);
+					Properties.Log.Write(portName, ExpressionModeInstantiation.EventValue + text, true);
 					if (text.IndexOf(Properties.UnknownElements.ValueName) >= 0)
 					{
 						if (text.IndexOf(ArrowBufferException.SecurityHover) < 0)
@@ -156,7 +156,7 @@ namespace LorviTro.code.mtkFlashTool
 						{
 							throw new Exception(ListString.ControlSet);
 						}
-						Properties.Log.Combo(portName, Properties.Cookie.Visual + hoverIndex + TimesUserButtons.TextCaller + dataIndex, true);
+						Properties.Log.Write(portName, Properties.Cookie.Visual + hoverIndex + TimesUserButtons.TextCaller + dataIndex, true);
 						waitingForHeader = false;
 						hasData = true;
 						// Whatever follows the header in the same read is already file data and is
@@ -185,7 +185,7 @@ namespace LorviTro.code.mtkFlashTool
 						stringBuilder.Append(Convert.ToChar(tail[j]).ToString());
 					}
 					text = stringBuilder.ToString();
-					Properties.Log.Combo(portName, Context.Two + text, true);
+					Properties.Log.Write(portName, Context.Two + text, true);
 					if (text.IndexOf(Sticky.Mapping) >= 0)
 					{
 						int endIndex = text.IndexOf(ConfigurationCall.ResourceWindow);
@@ -198,22 +198,22 @@ namespace LorviTro.code.mtkFlashTool
 						// drops the marker and anything after it.
 						dataLength = dataLength - (tailLength - endIndex);
 						length = dataLength;
-						Properties.Log.Combo(portName, RegistryInternal.Rid + endIndex, true);
+						Properties.Log.Write(portName, RegistryInternal.Rid + endIndex, true);
 						byte[] trimmed = new byte[dataLength];
 						Array.Copy(data, 0, trimmed, 0, length);
 						data = trimmed;
 					}
 				}
 				text = string.Format(Properties.Wait.UsageRows, length, position);
-				Properties.Log.Combo(portName, text, true);
+				Properties.Log.Write(portName, text, true);
 				if (dataLength > 0 && hasData)
 				{
-					if (!ViewCollection.Physical || this.FilePath.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) >= 0)
+					if (!PhysicalSource.Physical || this.FilePath.ToLower().IndexOf(DataAccess.Read(MetricsZeroException.SupportedStream)) >= 0)
 					{
 						try
 						{
 							long fileLength = this.Stream.Length;
-							Properties.Log.Get(BasicCtrl.PolicyEntry + fileLength, false);
+							Properties.Log.Write(BasicCtrl.PolicyEntry + fileLength, false);
 							// Each chunk is written at its own running position, so data always
 							// lands in the order it was received.
 							this.Stream.Seek(position, SeekOrigin.Begin);
@@ -221,7 +221,7 @@ namespace LorviTro.code.mtkFlashTool
 						}
 						catch (IOException ex)
 						{
-							Properties.Log.Get(Properties.MethodSecurity.Creating + ex.ToString(), false);
+							Properties.Log.Write(Properties.MethodSecurity.Creating + ex.ToString(), false);
 							throw;
 						}
 					}
@@ -311,36 +311,36 @@ namespace LorviTro.code.mtkFlashTool
 			if (flagValue != 0)
 			{
 				text = ConnectType.MatchByte;
-				Properties.Log.Combo(connection.Device.Port.PortName, text, true);
+				Properties.Log.Write(connection.Device.Port.PortName, text, true);
 			}
 			if (blockSize == 0)
 			{
 				text = ConnectType.MatchByte;
-				Properties.Log.Combo(connection.Device.Port.PortName, ConnectType.MatchByte, true);
+				Properties.Log.Write(connection.Device.Port.PortName, ConnectType.MatchByte, true);
 			}
 			// The sparse header is read from file offset 0 and its own uFileHeaderSize decides
 			// where the first chunk header starts, so a header larger than the struct is skipped
 			// rather than misread.
 			int headerSize = global::System.Runtime.InteropServices.Marshal.SizeOf<SparseImageHeader>(sparseImageHeader);
 			int readLength = 0;
-			sparseImageHeader = (SparseImageHeader)RenamedData.Executable(this.ReadBlock(fileOffset, headerSize, ref readLength), typeof(SparseImageHeader));
+			sparseImageHeader = (SparseImageHeader)StructConverter.FromBytes(this.ReadBlock(fileOffset, headerSize, ref readLength), typeof(SparseImageHeader));
 			fileOffset += sparseImageHeader.uFileHeaderSize;
 			// Header checks only record a message in text; one throw after all checks reports the
 			// last failing condition, so every problem is logged before the method gives up.
 			if (sparseImageHeader.uMagic != SparseImageHeader.Magic)
 			{
 				text = ConnectType.MatchByte;
-				Properties.Log.Combo(connection.Device.Port.PortName, string.Format(ElementLongItem.PolicyBuffer, sparseImageHeader.uMagic.ToString()), true);
+				Properties.Log.Write(connection.Device.Port.PortName, string.Format(ElementLongItem.PolicyBuffer, sparseImageHeader.uMagic.ToString()), true);
 			}
 			if (sparseImageHeader.uMajorVersion != 1)
 			{
 				text = Properties.StateWebMode.QueryRange;
-				Properties.Log.Combo(connection.Device.Port.PortName, string.Format(Renderer.ChainLog, sparseImageHeader.uMajorVersion.ToString()), true);
+				Properties.Log.Write(connection.Device.Port.PortName, string.Format(Renderer.ChainLog, sparseImageHeader.uMajorVersion.ToString()), true);
 			}
 			if (blockSize != 0 && sparseImageHeader.uBlockSize % blockSize != 0L)
 			{
 				text = ConnectType.MatchByte;
-				Properties.Log.Combo(connection.Device.Port.PortName, string.Format(ElementLongItem.PolicyBuffer, sparseImageHeader.uBlockSize.ToString()), true);
+				Properties.Log.Write(connection.Device.Port.PortName, string.Format(ElementLongItem.PolicyBuffer, sparseImageHeader.uBlockSize.ToString()), true);
 			}
 			// Compares the unpacked image size in device sectors with maxCount; a maxCount of zero
 			// disables the limit. Example: 4096-byte blocks, 1000 blocks and 512-byte sectors give
@@ -348,7 +348,7 @@ namespace LorviTro.code.mtkFlashTool
 			if (blockSize != 0 && maxCount != 0 && (long)((ulong)sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks) / blockSize > maxCount)
 			{
 				text = BindingStatementFilter.SpiColor;
-				Properties.Log.Combo(connection.Device.Port.PortName, string.Format(Properties.MessageObject.Border, ((long)((ulong)sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks) / blockSize).ToString(), maxCount.ToString()), true);
+				Properties.Log.Write(connection.Device.Port.PortName, string.Format(Properties.MessageObject.Border, ((long)((ulong)sparseImageHeader.uBlockSize * sparseImageHeader.uTotalBlocks) / blockSize).ToString(), maxCount.ToString()), true);
 			}
 			if (!string.IsNullOrEmpty(text))
 			{
@@ -360,7 +360,7 @@ namespace LorviTro.code.mtkFlashTool
 				SparseChunkHeader sparseChunkHeader = default(SparseChunkHeader);
 				int chunkHeaderSize = global::System.Runtime.InteropServices.Marshal.SizeOf<SparseChunkHeader>(sparseChunkHeader);
 				byte[] headerData = this.ReadBlock(fileOffset, chunkHeaderSize, ref readLength);
-				sparseChunkHeader = (SparseChunkHeader)RenamedData.Executable(headerData, typeof(SparseChunkHeader));
+				sparseChunkHeader = (SparseChunkHeader)StructConverter.FromBytes(headerData, typeof(SparseChunkHeader));
 				// The chunk header struct is read, but the offset advances by uChunkHeaderSize
 				// from the image header, so any extra bytes in a larger chunk header are skipped.
 				fileOffset += sparseImageHeader.uChunkHeaderSize;
@@ -376,8 +376,8 @@ namespace LorviTro.code.mtkFlashTool
 					// throws, because the data offset that follows would be wrong.
 					if (sparseChunkHeader.uTotalSize != sparseImageHeader.uChunkHeaderSize + chunkLength)
 					{
-						Properties.Log.Combo(connection.Device.Port.PortName, ConnectType.MatchByte, true);
-						Properties.Log.Combo(connection.Device.Port.PortName, BorderCallback.CreateStack + sparseChunkHeader.uTotalSize + Label.MaxHandle + sparseImageHeader.uChunkHeaderSize + ExpressionSchemaSettings.Allowed + chunkLength, true);
+						Properties.Log.Write(connection.Device.Port.PortName, ConnectType.MatchByte, true);
+						Properties.Log.Write(connection.Device.Port.PortName, BorderCallback.CreateStack + sparseChunkHeader.uTotalSize + Label.MaxHandle + sparseImageHeader.uChunkHeaderSize + ExpressionSchemaSettings.Allowed + chunkLength, true);
 						throw new Exception(ConnectType.MatchByte);
 					}
 					writtenChunks++;
@@ -420,8 +420,8 @@ namespace LorviTro.code.mtkFlashTool
 				{
 					if (sparseChunkHeader.uTotalSize != sparseImageHeader.uChunkHeaderSize)
 					{
-						Properties.Log.Combo(connection.Device.Port.PortName, ConnectType.MatchByte, true);
-						Properties.Log.Combo(connection.Device.Port.PortName, Properties.GraphicsGroupMode.CalledWrite + sparseChunkHeader.uTotalSize + Label.MaxHandle + sparseImageHeader.uChunkHeaderSize + ExpressionSchemaSettings.Allowed + chunkLength, true);
+						Properties.Log.Write(connection.Device.Port.PortName, ConnectType.MatchByte, true);
+						Properties.Log.Write(connection.Device.Port.PortName, Properties.GraphicsGroupMode.CalledWrite + sparseChunkHeader.uTotalSize + Label.MaxHandle + sparseImageHeader.uChunkHeaderSize + ExpressionSchemaSettings.Allowed + chunkLength, true);
 					}
 					// A skip chunk sends nothing and only moves the target sector forward.
 					sector += chunkSectors;
@@ -447,7 +447,7 @@ namespace LorviTro.code.mtkFlashTool
 					// size must be exactly header + 4.
 					if (sparseChunkHeader.uTotalSize != sparseImageHeader.uChunkHeaderSize + 4U)
 					{
-						Properties.Log.Combo(connection.Device.Port.PortName, ConnectType.MatchByte, true);
+						Properties.Log.Write(connection.Device.Port.PortName, ConnectType.MatchByte, true);
 						throw new Exception(ConnectType.MatchByte);
 					}
 					writtenChunks++;
@@ -508,9 +508,9 @@ namespace LorviTro.code.mtkFlashTool
 						int size = (int)(fillBlockSize * blocks);
 						float progress = 0f;
 						byte[] fillData;
-						if (ViewCollection.Physical && this.FilePath.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) < 0)
+						if (PhysicalSource.Physical && this.FilePath.ToLower().IndexOf(DataAccess.Read(MetricsZeroException.SupportedStream)) < 0)
 						{
-							fillData = ViewCollection.Find(this.FilePath, position, size, ref progress);
+							fillData = PhysicalSource.Read(this.FilePath, position, size, ref progress);
 						}
 						else
 						{
@@ -529,7 +529,7 @@ namespace LorviTro.code.mtkFlashTool
 							}
 							progress = (float)position / fileLength;
 						}
-						ItemImplPrinter.Get(this.Device, progress, null, ConverterElementMui.Member, false);
+						DeviceStatus.Update(this.Device, progress, null, ConverterElementMui.Member, false);
 						connection.Device.Write(fillData, 0, fillData.Length);
 						current += connection.Device.SectorsPerWrite;
 					}
@@ -550,7 +550,7 @@ namespace LorviTro.code.mtkFlashTool
 				{
 					// An unknown chunk type, such as a CRC chunk, is logged and skipped, and
 					// fileOffset is moved past its body.
-					Properties.Log.Combo(connection.Device.Port.PortName, string.Format(Renderer.ChainLog, sparseChunkHeader.uChunkType.ToString()), true);
+					Properties.Log.Write(connection.Device.Port.PortName, string.Format(Renderer.ChainLog, sparseChunkHeader.uChunkType.ToString()), true);
 					fileOffset += (long)sparseChunkHeader.uTotalSize - sparseImageHeader.uChunkHeaderSize;
 				}
 			}
@@ -559,11 +559,11 @@ namespace LorviTro.code.mtkFlashTool
 		public byte[] ReadBlock(long offset, int size, ref int readLength)
 		{
 			float progress = 0f;
-			if (ViewCollection.Physical && this.FilePath.ToLower().IndexOf(DataAccess.Resolve(MetricsZeroException.SupportedStream)) < 0)
+			if (PhysicalSource.Physical && this.FilePath.ToLower().IndexOf(DataAccess.Read(MetricsZeroException.SupportedStream)) < 0)
 			{
-				byte[] array = ViewCollection.Find(this.FilePath, offset, size, ref progress);
+				byte[] array = PhysicalSource.Read(this.FilePath, offset, size, ref progress);
 				readLength = array.Length;
-				ItemImplPrinter.Get(this.Device, progress, null, ConverterElementMui.Member, false);
+				DeviceStatus.Update(this.Device, progress, null, ConverterElementMui.Member, false);
 				return array;
 			}
 			long length = this.Stream.Length;
@@ -575,7 +575,7 @@ namespace LorviTro.code.mtkFlashTool
 			// Progress is the start offset divided by file length, so it reads slightly below the
 			// true value for each block.
 			progress = (float)offset / length;
-			ItemImplPrinter.Get(this.Device, progress, null, ConverterElementMui.Member, false);
+			DeviceStatus.Update(this.Device, progress, null, ConverterElementMui.Member, false);
 			return buffer;
 		}
 

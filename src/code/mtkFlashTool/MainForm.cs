@@ -30,7 +30,7 @@ namespace LorviTro.code.mtkFlashTool
         public void Reload()
         {
             this.Devices.Items.Clear();
-            foreach (string port in DataAccess.Resolve(ActionData.Week).Split(new[] { WebFiltersAsync.FlagsGet }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string port in DataAccess.Read(ActionData.Week).Split(new[] { WebFiltersAsync.FlagsGet }, StringSplitOptions.RemoveEmptyEntries))
             {
                 this.Devices.Items.Add(new ListViewItem(new[] { port, string.Empty, string.Empty, string.Empty }));
             }
@@ -132,19 +132,19 @@ namespace LorviTro.code.mtkFlashTool
                 {
                     connection.Device.Port.Close();
                 }
-                ItemImplPrinter.Get(port, 1f, "Done", "Finished", true);
+                DeviceStatus.Update(port, 1f, "Done", "Finished", true);
             }
             catch (Exception ex)
             {
-                Log.Combo(port, ex.Message + Accelerations + ex.StackTrace, false);
-                ItemImplPrinter.Get(port, null, ex.Message, "Failed", true);
+                Log.Write(port, ex.Message + Accelerations + ex.StackTrace, false);
+                DeviceStatus.Update(port, null, ex.Message, "Failed", true);
             }
         }
 
         /// <summary>Fills the tree with the ports of the hub that the UsbHub setting names.</summary>
         public void ShowUsb(object sender, EventArgs e)
         {
-            string hub = DataAccess.Resolve(UsbHub);
+            string hub = DataAccess.Read(UsbHub);
             this.SetStatusText("USB " + hub);
             UsbNodeInformation[] node = USB.GetUsbNodeInformation(hub);
             List<UsbPort> ports = node == null ? null : UsbPort.Scan(hub, node[0].NumberOfPorts);
@@ -178,12 +178,12 @@ namespace LorviTro.code.mtkFlashTool
         /// <summary>Shows each row's latest progress, message and state, and the window's text.</summary>
         public override void UpdateView()
         {
-            lock (ItemImplPrinter.Devices)
+            lock (DeviceStatus.Devices)
             {
                 foreach (ListViewItem row in this.Devices.Items)
                 {
-                    ItemImplPrinter item;
-                    if (ItemImplPrinter.Devices.TryGetValue(row.Text, out item))
+                    DeviceStatus item;
+                    if (DeviceStatus.Devices.TryGetValue(row.Text, out item))
                     {
                         row.SubItems[1].Text = item.Progress.ToString("P0");
                         row.SubItems[2].Text = item.Message;

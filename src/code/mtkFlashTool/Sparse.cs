@@ -30,10 +30,10 @@ namespace LorviTro.code.mtkFlashTool
         public uint uTotalSize;
     }
 
-    public static class RenamedData
+    public static class StructConverter
     {
         /// <summary>The struct of the given type that bytes hold.</summary>
-        public static object Executable(byte[] bytes, Type type)
+        public static object FromBytes(byte[] bytes, Type type)
         {
             GCHandle handle = GCHandle.Alloc(bytes, GCHandleType.Pinned);
             try

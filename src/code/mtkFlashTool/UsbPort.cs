@@ -90,7 +90,7 @@ namespace LorviTro.code.mtkFlashTool
                                         }
                                         catch (Exception ex)
                                         {
-                                            Log.Get(ex.Message + Accelerations + ex.StackTrace, false);
+                                            Log.Write(ex.Message + Accelerations + ex.StackTrace, false);
                                         }
                                     }
                                 }

@@ -6,9 +6,9 @@ namespace LorviTro.code.module
     /// Each device's latest progress, message and state, recorded by the jobs' threads and shown by
     /// the main window. Lock Devices to read it.
     /// </summary>
-    public class ItemImplPrinter
+    public class DeviceStatus
     {
-        public static readonly Dictionary<string, ItemImplPrinter> Devices = new Dictionary<string, ItemImplPrinter>();
+        public static readonly Dictionary<string, DeviceStatus> Devices = new Dictionary<string, DeviceStatus>();
 
         public float Progress;
         public string Message;
@@ -16,14 +16,14 @@ namespace LorviTro.code.module
         public bool Done;
 
         /// <summary>Records what is given for device; a null argument keeps the earlier value.</summary>
-        public static void Get(string device, float? progress, string message, string status, bool done)
+        public static void Update(string device, float? progress, string message, string status, bool done)
         {
             lock (Devices)
             {
-                ItemImplPrinter item;
+                DeviceStatus item;
                 if (!Devices.TryGetValue(device, out item))
                 {
-                    Devices[device] = item = new ItemImplPrinter();
+                    Devices[device] = item = new DeviceStatus();
                 }
                 item.Progress = progress ?? item.Progress;
                 item.Message = message ?? item.Message;

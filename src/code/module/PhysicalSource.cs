@@ -5,12 +5,12 @@ namespace LorviTro.code.module
     /// <summary>
     /// The second way to read a source, by its path alone, used while Physical is set.
     /// </summary>
-    public static class ViewCollection
+    public static class PhysicalSource
     {
         public static bool Physical;
 
         /// <summary>The size bytes from offset, zero past the end; progress is offset / length.</summary>
-        public static byte[] Find(string path, long offset, int size, ref float progress)
+        public static byte[] Read(string path, long offset, int size, ref float progress)
         {
             using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
@@ -22,7 +22,7 @@ namespace LorviTro.code.module
             }
         }
 
-        public static long Directory(string path)
+        public static long Length(string path)
         {
             return new FileInfo(path).Length;
         }
