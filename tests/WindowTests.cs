@@ -78,7 +78,7 @@ namespace LorviTro.Tests
         }
 
         /// <summary>The installer host's part, which Mono's InstallUtil does not do.</summary>
-        private class InstallerHost : GlobalCode
+        private class InstallerHost : ProjectInstaller
         {
             public void RaiseAfterInstall(string folder)
             {

@@ -4,7 +4,7 @@ using LorviTro.code.module;
 namespace LorviTro.code.mtkFlashTool
 {
     /// <summary>The installer's work on the settings file in the folder the program is installed in.</summary>
-    public class ObjectTypeState
+    public class InstalledSettings
     {
         /// <summary>
         /// Puts the settings file that ships beside the program into folder when it has none, so a
@@ -20,7 +20,7 @@ namespace LorviTro.code.mtkFlashTool
         }
 
         /// <summary>Sets or clears the read-only attribute of the settings file in folder.</summary>
-        public void Field(string folder, bool readOnly)
+        public void SetReadOnly(string folder, bool readOnly)
         {
             string target = Target(folder);
             FileAttributes attributes = File.GetAttributes(target);
