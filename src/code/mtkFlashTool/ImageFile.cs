@@ -148,15 +148,15 @@ namespace LorviTro.code.mtkFlashTool
 						{
 							throw new Exception(ListString.ControlSet);
 						}
-						int hoverIndex = text.IndexOf(ArrowBufferException.SecurityHover);
-						int dataIndex = text.IndexOf(Properties.ItemWinhttpData.Lwa, hoverIndex);
+						int rawModeIndex = text.IndexOf(ArrowBufferException.SecurityHover);
+						int dataIndex = text.IndexOf(Properties.ItemWinhttpData.Lwa, rawModeIndex);
 						// Payload bytes begin 7 characters after the marker, so the marker plus
 						// those 7 must fit inside this read.
 						if (dataIndex < 0 || dataIndex + 7 > length)
 						{
 							throw new Exception(ListString.ControlSet);
 						}
-						Properties.Log.Write(portName, Properties.Cookie.Visual + hoverIndex + TimesUserButtons.TextCaller + dataIndex, true);
+						Properties.Log.Write(portName, Properties.Cookie.Visual + rawModeIndex + TimesUserButtons.TextCaller + dataIndex, true);
 						waitingForHeader = false;
 						hasData = true;
 						// Whatever follows the header in the same read is already file data and is
