@@ -69,7 +69,7 @@ namespace LorviTro.Tests
         }
 
         [Fact]
-        public void WindowTextShowsWhatTheWindowLastLogged()
+        public void WindowTextShowsTheLastStatusText()
         {
             MainForm window = new MainForm();
             window.SetStatusText("USB usb1");
